@@ -1202,7 +1202,7 @@ namespace Quasavia.Wfp.Data
 
         // The antivirus service is restarted only when avd.json selects a mode other than None.
         var av = AvFactory.Load(Path.Combine(Paths.EtcDir, "av", "avd.json"));
-        if (av.mode != AntivirusMode.None)
+        if (av.mode != Av.ModeNone)
           Restart(_worker, cServiceAv, 70);
 
       }
