@@ -70,9 +70,8 @@ namespace Quasavia.Wfp.Stats
             if (System.IO.Directory.Exists(folder))
             {
                 string[] fileEntries = System.IO.Directory.GetFiles(folder, "*", System.IO.SearchOption.TopDirectoryOnly);
-                // Requires a backslash before the date, so only full Windows paths match; names
-                // like 2024-01-31.access.log qualify.
-                Regex r = new Regex("^.*\\\\(\\d\\d\\d\\d)-(\\d\\d)-(\\d\\d).access\\.log$");
+                // Requires a path separator before the date; names like 2024-01-31.access.log qualify.
+                Regex r = new Regex("^.*[\\\\/](\\d\\d\\d\\d)-(\\d\\d)-(\\d\\d).access\\.log$");
                 foreach (string f in fileEntries)
                 {
                     if (r.IsMatch(f))

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using Quasavia.Wfp.Data;
@@ -8,6 +9,22 @@ namespace Quasavia.Wfp.Tests
 {
     public class DataTests
     {
+        [Fact]
+        public void SavedSettingsKeepTheOldFileAsBakAndReloadEqual()
+        {
+            string path = Path.Combine(DataRoot.Etc, "test_scanning.json");
+            File.WriteAllText(path, "{\"replace_with_image\": true}");
+
+            ConfigFileFactory<Scanning>.Save(path, new Scanning { replace_with_image = false, apply_replace_heuristics = true });
+
+            Assert.Contains("true", File.ReadAllText(path + ".bak"));
+            Assert.False(File.Exists(path + ".new"));
+            var loaded = ConfigFileFactory<Scanning>.Load(path);
+            Assert.False(loaded.replace_with_image);
+            Assert.True(loaded.apply_replace_heuristics);
+            Assert.Throws<Exception>(() => ConfigFileFactory<Scanning>.Load(path + ".missing"));
+        }
+
         [Fact]
         public void EncodePasswordPadsShortSaltAndHashesWithPbkdf2()
         {
