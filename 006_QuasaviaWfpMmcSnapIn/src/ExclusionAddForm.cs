@@ -55,27 +55,27 @@ namespace Quasavia.Wfp.MmcSnapIn
 			{
 	            // Help text depends on the exclusion type. Types not listed keep the designer
 	            // text.
-	            case ExclusionType.DstDomain:
+	            case ExclusionType.ByDomainName:
 					this._lblHelp.Text = "Specify here a domain name to exclude from filtering. For example, to disable filtering on all Windows update servers type .windowsupdate.com (note leading dot)";
 					break;
 
-				case ExclusionType.DstIp:
+				case ExclusionType.ByDomainIp:
 					this._lblHelp.Text = "Specify here the IP address of the remote domain to be excluded from filtering. For example, 192.168.1.101.";
 					break;
 				
-				case ExclusionType.Dst:
+				case ExclusionType.ByDomainRange:
 					this._lblHelp.Text = "Specify IP address range of the remote domains to be excluded from filtering. For example, 192.168.1.70-192.168.1.100.";
 					break;
 				
-				case ExclusionType.DstNet:
+				case ExclusionType.ByDomainSubnet:
 					this._lblHelp.Text = "Specify IP subnet of the remote domains to be excluded from filtering. For example, 10.0.0.0/24.";
 					break;
 
-				case ExclusionType.Url:
+				case ExclusionType.ByRequestUrl:
 					this._lblHelp.Text = "Specify regular expression of the URL to be excluded from filtering.";
 					break;
 				
-				case ExclusionType.MimeType:
+				case ExclusionType.ByContentType:
 					this._lblHelp.Text = "Specify value of Content-Type field of the response to be excluded from filtering. For example, image/gif.";
 					break;
 				}

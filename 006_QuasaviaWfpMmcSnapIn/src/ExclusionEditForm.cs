@@ -54,8 +54,8 @@ namespace Quasavia.Wfp.MmcSnapIn
             // For category exclusions the referer box is disabled, but its loaded value is still
             // written back by SaveFromUi.
             if (
-                item.etype == ExclusionType.CATEGORY_EQUALS ||
-                item.etype == ExclusionType.CATEGORY_CONTAINS)
+                item.etype == ExclusionType.ByCategory ||
+                item.etype == ExclusionType.ByCategory)
             {
                 _chkReferer.Enabled = false;
             }

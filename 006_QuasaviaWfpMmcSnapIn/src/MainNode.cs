@@ -421,39 +421,39 @@ namespace Quasavia.Wfp.MmcSnapIn
         private void OnActionExclusionsBy(string menuActionTag)
         {
             // map menu action tag into exclusion type
-            ExclusionType exclusionType = ExclusionType.OfDomainName;
+            ExclusionType exclusionType = ExclusionType.ByDomainName;
 
             if (menuActionTag == ActionTags.GlobalExclusionsByDomainName)
             {
-                exclusionType = ExclusionType.OfDomainName;
+                exclusionType = ExclusionType.ByDomainName;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByDomainIp)
             {
-                exclusionType = ExclusionType.OfDomainIp;
+                exclusionType = ExclusionType.ByDomainIp;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByDomainRange)
             {
-                exclusionType = ExclusionType.OfDomainRange;
+                exclusionType = ExclusionType.ByDomainRange;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByDomainSubnet)
             {
-                exclusionType = ExclusionType.OfDomainSubnet;
+                exclusionType = ExclusionType.ByDomainSubnet;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByRequestUrl)
             {
-                exclusionType = ExclusionType.OfRequestUrl;
+                exclusionType = ExclusionType.ByRequestUrl;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByContentType)
             {
-                exclusionType = ExclusionType.OfContentType;
+                exclusionType = ExclusionType.ByContentType;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByDetectedApp)
             {
-                exclusionType = ExclusionType.OfDetectedApp;
+                exclusionType = ExclusionType.ByDetectedApp;
             }
             else if (menuActionTag == ActionTags.GlobalExclusionsByCategory)
             {
-                exclusionType = ExclusionType.OfDomainCategory;
+                exclusionType = ExclusionType.ByCategory;
             }
 
 

@@ -102,19 +102,19 @@ namespace Quasavia.Wfp.MmcSnapIn
 
                 if (_radioIpAddress.Checked)
                 {
-                    member.mtype = MemberType.MEMBER_TYPE_IP_ADDRESS;
+                    member.mtype = MemberType.ByUserIp;
                 }
                 else if (_radioIpRange.Checked)
                 {
-                    member.mtype = MemberType.MEMBER_TYPE_IP_RANGE;
+                    member.mtype = MemberType.ByUserRange;
                 }
                 else if (_radioIpSubnet.Checked)
                 {
-                    member.mtype = MemberType.MEMBER_TYPE_IP_SUBNET;
+                    member.mtype = MemberType.ByUserSubnet;
                 }
                 else if (_radioUser.Checked)
                 {
-                    member.mtype = MemberType.MEMBER_TYPE_USER_NAME_OR_IP_LABEL;
+                    member.mtype = MemberType.ByUserName;
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace Quasavia.Wfp.MmcSnapIn
                 ldm.sid = sid;
                 ldm.rid = rid;
                 ldm.recursive = _chkRecursive.Checked;
-                ldm.mtype = MemberType.MEMBER_TYPE_USER_GROUP;
+                ldm.mtype = MemberType.ByUserGroup;
 
                 // Group members go straight into user_group rather than through SelectMembers.
                 policy.members.user_group.Add(ldm);

@@ -63,7 +63,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 
             // Recursive search applies only to user groups. A group member that is not an
             // LdapMember leaves the checkbox in its designer state.
-            if (member.mtype != MemberType.MEMBER_TYPE_USER_GROUP)
+            if (member.mtype != MemberType.ByUserGroup)
             {
                 _chkRecursive.Enabled = false;
             }
@@ -92,7 +92,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             member.comment = _txtComment.Text;
 
             // The checkbox is written back only for LdapMember groups. Other members ignore it.
-            if (member.mtype == MemberType.MEMBER_TYPE_USER_GROUP)
+            if (member.mtype == MemberType.ByUserGroup)
             {
                 LdapMember ldap_member = member as LdapMember;
                 if (ldap_member != null)

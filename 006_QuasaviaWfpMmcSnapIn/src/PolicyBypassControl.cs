@@ -109,7 +109,7 @@ namespace Quasavia.Wfp.MmcSnapIn
                 = ConfigFileFactory<Decryption>.Load(Path.Combine(Paths.EtcDir, "decrypt.json"));
 
 
-            if (decryption.mode == DecryptMode.DECRYPT_FULLY)
+            if (decryption.mode == Decryption.ModeAll)
                 supposedMode = true;
 
             return true;

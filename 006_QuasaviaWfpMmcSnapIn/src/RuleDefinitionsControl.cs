@@ -7,16 +7,6 @@ using System.Windows.Forms;
 
 namespace Quasavia.Wfp.MmcSnapIn
 {
-    /// <summary>
-    /// Picks both the definitions file shown and the policy list edited.
-    /// </summary>
-    public enum RuleDefinitionsControlType
-    {
-        BlockAds,
-        ProtectPrivacy,
-        BlockCustom
-    }
-
     public partial class RuleDefinitionsControl : UserControl,IRulesControl
 	{
         private bool _dirty = false;

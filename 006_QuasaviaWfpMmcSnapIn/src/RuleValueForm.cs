@@ -101,16 +101,16 @@ namespace Quasavia.Wfp.MmcSnapIn
         {
             switch (_ctype)
             {
-                case RuleValueControlType.BlockByFileName: return ValueCommentType.BlockByFileName;
-                case RuleValueControlType.BlockByFileContent: return ValueCommentType.BlockByFileContent;
-                case RuleValueControlType.BlockByContentType: return ValueCommentType.BlockByContentType;
-                case RuleValueControlType.BlockByCharset: return ValueCommentType.BlockByCharset;
-                case RuleValueControlType.BlockByDomainName: return ValueCommentType.BlockByDomainName;
-                case RuleValueControlType.BlockByDomainRegex: return ValueCommentType.BlockByDomainRegex;
-                case RuleValueControlType.BlockByDomainIp: return ValueCommentType.BlockByDomainIp;
-                case RuleValueControlType.BlockByUrlRegex: return ValueCommentType.BlockByUrlRegex;
-                case RuleValueControlType.BlockByUserAgent: return ValueCommentType.BlockByUserAgent;
-                case RuleValueControlType.BlockByGeoIp: return ValueCommentType.BlockByGeoIp;
+                case RuleValueControlType.BlockByFileName: return ValueCommentType.ByFileName;
+                case RuleValueControlType.BlockByFileContent: return ValueCommentType.ByFileType;
+                case RuleValueControlType.BlockByContentType: return ValueCommentType.ByContentType;
+                case RuleValueControlType.BlockByCharset: return ValueCommentType.ByCharset;
+                case RuleValueControlType.BlockByDomainName: return ValueCommentType.ByDomainName;
+                case RuleValueControlType.BlockByDomainRegex: return ValueCommentType.ByDomainRegex;
+                case RuleValueControlType.BlockByDomainIp: return ValueCommentType.ByDomainIp;
+                case RuleValueControlType.BlockByUrlRegex: return ValueCommentType.ByRequestUrl;
+                case RuleValueControlType.BlockByUserAgent: return ValueCommentType.ByUserAgent;
+                case RuleValueControlType.BlockByGeoIp: return ValueCommentType.ByGeoIp;
 
                 default: throw new Exception();
             }

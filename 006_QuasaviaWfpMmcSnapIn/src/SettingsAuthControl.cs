@@ -124,7 +124,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             // Any exception while reading the authority list counts as not configured.
             try
             {
-                string pemFile = ClientCa.GetPemFileName();
+                string pemFile = Quasavia.Wfp.Data.ClientCa.GetPemFileName();
                 new ClientCaLoader().LoadFromPem(pemFile);
                 loaded = true;
             }

@@ -27,17 +27,17 @@ namespace Quasavia.Wfp.MmcSnapIn
             var decryption = ConfigFileFactory<Decryption>.Load(_pathJson);
             switch (decryption.mode)
             {
-                case DecryptMode.None:
+                case Decryption.ModeNone:
                     {
                         this._radioDecryptNone.Checked = true;
                         break;
                     }
-                case DecryptMode.Targeted:
+                case Decryption.ModeTargeted:
                     {
                         this._radioDecryptTargeted.Checked = true;
                         break;
                     }
-                case DecryptMode.All:
+                case Decryption.ModeAll:
                     {
                         this._radioDecryptAll.Checked = true;
                         break;
@@ -59,19 +59,19 @@ namespace Quasavia.Wfp.MmcSnapIn
             var decryption = ConfigFileFactory<Decryption>.Load(_pathJson);
             if (this._radioDecryptNone.Checked)
             {
-                decryption.mode = DecryptMode.None;
+                decryption.mode = Decryption.ModeNone;
             }
             else if (this._radioDecryptTargeted.Checked)
             {
-                decryption.mode = DecryptMode.Targeted;
+                decryption.mode = Decryption.ModeTargeted;
             }
             else if (this._radioDecryptAll.Checked)
             {
-                decryption.mode = DecryptMode.All;
+                decryption.mode = Decryption.ModeAll;
             }
             else
             {
-                decryption.mode = DecryptMode.None;
+                decryption.mode = Decryption.ModeNone;
             }
 
             ConfigFileFactory<Decryption>.Save(_pathJson, decryption);

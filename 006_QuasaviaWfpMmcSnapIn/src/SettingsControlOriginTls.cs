@@ -40,15 +40,15 @@ namespace Quasavia.Wfp.MmcSnapIn
 
             // The lists are cleared first because the page can be loaded more than once.
             _cmbMinProto.Items.Clear();
-            foreach (string proto in old.min_proto_list)
+            foreach (string proto in old.get_min_proto_list())
                 _cmbMinProto.Items.Add(proto);
             // On a DropDownList combo, setting Text selects the item with matching text.
-            _cmbMinProto.Text = old.minproto_str;
+            _cmbMinProto.Text = old.get_minproto_str();
 
             _cmbVerifyMode.Items.Clear();
-            foreach (string mode in old.verify_mode_list)
+            foreach (string mode in old.get_verify_mode_list())
                 _cmbVerifyMode.Items.Add(mode);
-            _cmbVerifyMode.Text = old.verify_mode_str;
+            _cmbVerifyMode.Text = old.get_verify_mode_str();
 
             // Setting the text boxes and combos raises TextChanged and SelectedIndexChanged, so
             // the flag is cleared last.
@@ -69,8 +69,8 @@ namespace Quasavia.Wfp.MmcSnapIn
                 origin.cipher_suits = _txtCipherSuits.Text.Trim();
                 origin.allow_legacy = _chkAllowLegacy.Checked;
 
-                origin.min_proto_str = _cmbMinProto.Text;
-                origin.min_proto_str = _cmbMinProto.Text;
+                origin.set_min_proto_str(_cmbMinProto.Text);
+                origin.set_verify_mode_str(_cmbVerifyMode.Text);
                
                 ConfigFileFactory<Network>.Save(_pathJson, json);
             }

@@ -47,16 +47,16 @@ namespace Quasavia.Wfp.MmcSnapIn
         {
             switch( _definitionType )
             {
-                case DefinitionType.adblock:
+                case DefinitionType.BlockAds:
                     return Path.Combine(Paths.EtcDir, "adblock.json");
 
-                case DefinitionType.privacy:
+                case DefinitionType.ProtectPrivacy:
                     return Path.Combine(Paths.EtcDir, "privacy.json");
 
-                case DefinitionType.custom:
+                case DefinitionType.BlockCustom:
                     return Path.Combine(Paths.EtcDir, "custom.json");
 
-                case DefinitionType.youtube:
+                case DefinitionType.CustomApps:
                     return Path.Combine(Paths.EtcDir, "apps.json");
 
                 default:

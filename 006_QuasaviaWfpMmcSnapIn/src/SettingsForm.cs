@@ -332,7 +332,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             {
                 if (_adblockControl == null)
                 {
-                    _adblockControl = new SettingsDefinitionsControl(DefinitionType.AdBlock);
+                    _adblockControl = new SettingsDefinitionsControl(DefinitionType.BlockAds);
                 }
 
                 _adblockControl.LoadIntoUi(_config);
@@ -344,7 +344,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             {
                 if (_privacyControl == null)
                 {
-                    _privacyControl = new SettingsDefinitionsControl(DefinitionType.Privacy);
+                    _privacyControl = new SettingsDefinitionsControl(DefinitionType.ProtectPrivacy);
                 }
 
                 _privacyControl.LoadIntoUi(_config);
@@ -356,7 +356,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             {
                 if (_appsControl == null)
                 {
-                    _appsControl = new SettingsDefinitionsControl(DefinitionType.Application);
+                    _appsControl = new SettingsDefinitionsControl(DefinitionType.CustomApps);
                 }
 
                 _appsControl.LoadIntoUi(_config);
@@ -496,7 +496,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             {
                 if (_customCategoriesControl == null)
                 {
-                    _customCategoriesControl = new SettingsDefinitionsControl(DefinitionType.CustomCategory);
+                    _customCategoriesControl = new SettingsDefinitionsControl(DefinitionType.BlockCustom);
                 }
 
                 _customCategoriesControl.LoadIntoUi(_config);

@@ -33,7 +33,7 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
             Quasavia.Wfp.Data.Av av = Quasavia.Wfp.Data.AvFactory.Load(Path.Combine(Paths.EtcDir, "av", "avd.json"));
             // When protection is off, the antivirus service is not expected to run, so a passing
             // "skipped" row is added in its place.
-            if (av.mode != Quasavia.Wfp.Data.AvEngineMode.PROTECTION_NONE)
+            if (av.mode != Quasavia.Wfp.Data.Av.ModeNone)
             {
                 checks.Add(CheckServiceWebAvD());
             }
