@@ -14,11 +14,17 @@ namespace Microsoft.ManagementConsole
 
     public abstract class ActionsPaneItem { }
 
-    public class ActionsPaneItemCollection : Collection<ActionsPaneItem> { }
+    /// <summary>Changes show in the actions pane at once.</summary>
+    public class ActionsPaneItemCollection : Collection<ActionsPaneItem>
+    {
+        internal event System.Action Changed;
+        protected override void InsertItem(int index, ActionsPaneItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+    }
 
     public class Action : ActionsPaneItem
     {
-        public Action() { }
         public Action(string displayName, string description, int imageIndex, object tag)
         {
             DisplayName = displayName; Description = description; ImageIndex = imageIndex; Tag = tag;
@@ -64,25 +70,17 @@ namespace Microsoft.ManagementConsole
         public int DefaultIndex { get; set; }
     }
 
-    public class ScopeNodeCollection : Collection<ScopeNode>
-    {
-        private readonly ScopeNode _owner;
-        internal ScopeNodeCollection(ScopeNode owner) { _owner = owner; }
-        protected override void InsertItem(int index, ScopeNode item) { item.Parent = _owner; base.InsertItem(index, item); }
-    }
+    public class ScopeNodeCollection : Collection<ScopeNode> { }
 
     public class ScopeNode
     {
-        public ScopeNode() { Children = new ScopeNodeCollection(this); }
-
         public string DisplayName { get; set; }
         public int ImageIndex { get; set; }
         public int SelectedImageIndex { get; set; }
         public StandardVerbs EnabledStandardVerbs { get; set; }
         public ActionsPaneItemCollection ActionsPaneItems { get; } = new ActionsPaneItemCollection();
         public ViewDescriptionCollection ViewDescriptions { get; } = new ViewDescriptionCollection();
-        public ScopeNodeCollection Children { get; }
-        public ScopeNode Parent { get; internal set; }
+        public ScopeNodeCollection Children { get; } = new ScopeNodeCollection();
 
         protected virtual void OnAction(Action action, AsyncStatus status) { }
         protected virtual void OnRefresh(AsyncStatus status) { }

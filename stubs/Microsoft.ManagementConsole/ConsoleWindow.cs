@@ -83,20 +83,26 @@ namespace Microsoft.ManagementConsole
         private void Show(ScopeNode node)
         {
             SelectedNode = node;
-            if (!_views.ContainsKey(node) && node.ViewDescriptions.Count > 0)
+            if (!_views.ContainsKey(node))
             {
-                ViewDescription description = node.ViewDescriptions[node.ViewDescriptions.DefaultIndex];
-                View view = (View)Activator.CreateInstance(description.ViewType, true);
-                view.ScopeNode = node;
-                if (view is FormView formView && description is FormViewDescription formDescription)
-                    formView.Control = (Control)Activator.CreateInstance(formDescription.ControlType, true);
-                if (view is HtmlView htmlView && description is HtmlViewDescription htmlDescription)
+                View view = null;
+                if (node.ViewDescriptions.Count > 0)
                 {
-                    htmlView.Url = htmlDescription.Url;
-                    htmlView.Navigated += () => { if (CurrentView == htmlView) Show(node); };
+                    ViewDescription description = node.ViewDescriptions[node.ViewDescriptions.DefaultIndex];
+                    view = (View)Activator.CreateInstance(description.ViewType, true);
+                    view.ScopeNode = node;
+                    if (view is FormView formView && description is FormViewDescription formDescription)
+                        formView.Control = (Control)Activator.CreateInstance(formDescription.ControlType, true);
+                    if (view is HtmlView htmlView && description is HtmlViewDescription htmlDescription)
+                    {
+                        htmlView.Url = htmlDescription.Url;
+                        htmlView.Navigated += () => { if (CurrentView == htmlView) Show(node); };
+                    }
+                    view.ActionsPaneItems.Changed += () => { if (SelectedNode == node) FillActions(); };
                 }
                 _views[node] = view;
-                view.DoInitialize();
+                node.ActionsPaneItems.Changed += () => { if (SelectedNode == node) FillActions(); };
+                view?.DoInitialize();
             }
             _viewHost.Controls.Clear();
             View current = CurrentView;
