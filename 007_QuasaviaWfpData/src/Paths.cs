@@ -32,7 +32,7 @@ namespace Quasavia.Wfp.Data
                 }
 
                 // check for real deployment on Windows Server
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"Quasavia\WebProxy", OurVersion); 
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Quasavia", "WebProxy", OurVersion); 
             }
         }
 
@@ -47,7 +47,7 @@ namespace Quasavia.Wfp.Data
                     return path;
                 }
 
-                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), @"Quasavia\WebProxy"); 
+                path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "Quasavia", "WebProxy"); 
                 if (Directory.Exists(path))
                 {
                     return path;
