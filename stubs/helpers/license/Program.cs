@@ -18,7 +18,7 @@ class Program
 
         string error = File.Exists(path)
             ? string.Format("License key {0} is not valid: it cannot be verified.", path)
-            : string.Format("License key {0} does not exist or is not accessible.", path);
+            : string.Format("License key {0} is not valid: the file does not exist or is not accessible.", path);
 
         Console.WriteLine("[{\"valid\": 0, \"error\": \"" + error.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}]");
         return 0;
