@@ -89,7 +89,7 @@ namespace Microsoft.ManagementConsole
         /// <summary>Shows the node's property pages in a modal sheet.</summary>
         public void ShowPropertySheet(string title)
         {
-            using (PropertySheet sheet = new PropertySheet(this, title))
+            using (PropertySheet sheet = new PropertySheet(AddPropertyPages, title))
                 sheet.ShowDialog();
         }
 
@@ -100,16 +100,66 @@ namespace Microsoft.ManagementConsole
 
     public class View
     {
+        public View() { SelectionData = new SelectionData(this); }
+
         public ScopeNode ScopeNode { get; internal set; }
         public ActionsPaneItemCollection ActionsPaneItems { get; } = new ActionsPaneItemCollection();
+        public SelectionData SelectionData { get; }
 
         protected virtual void OnInitialize(AsyncStatus status) { }
         protected virtual void OnAction(Action action, AsyncStatus status) { }
+        protected virtual void OnSelectionAction(Action action, AsyncStatus status) { }
+        protected virtual void OnAddPropertyPages(PropertyPageCollection propertyPageCollection) { }
         protected virtual void OnShow() { }
 
         internal void DoInitialize() { OnInitialize(new AsyncStatus()); OnShow(); }
         internal void DoAction(Action action) { OnAction(action, new AsyncStatus()); }
+        internal void DoSelectionAction(Action action) { OnSelectionAction(action, new AsyncStatus()); }
+        internal void AddPropertyPages(PropertyPageCollection pages) { OnAddPropertyPages(pages); }
     }
+
+    /// <summary>
+    /// What is selected in a view: while there is a selection, its actions show in the actions pane
+    /// below the view's, and ShowPropertySheet shows the view's property pages for it.
+    /// </summary>
+    public class SelectionData
+    {
+        private readonly View _view;
+
+        internal SelectionData(View view)
+        {
+            _view = view;
+            ActionsPaneItems.Changed += () => Changed?.Invoke();
+        }
+
+        public object SelectionObject { get; private set; }
+        public string DisplayName { get; set; }
+        public ActionsPaneItemCollection ActionsPaneItems { get; } = new ActionsPaneItemCollection();
+
+        public void Update(object selectionObject, bool multiSelection, NodeIdCollection sharedDataNodeIds, WritableSharedDataCollection sharedData)
+        {
+            SelectionObject = selectionObject;
+            Changed?.Invoke();
+        }
+
+        public void Clear()
+        {
+            SelectionObject = null;
+            ActionsPaneItems.Clear();
+        }
+
+        public void ShowPropertySheet(string title)
+        {
+            using (PropertySheet sheet = new PropertySheet(_view.AddPropertyPages, title))
+                sheet.ShowDialog();
+        }
+
+        internal event System.Action Changed;
+    }
+
+    public class NodeIdCollection { }
+
+    public class WritableSharedDataCollection { }
 
     public class FormView : View
     {

@@ -1,5 +1,5 @@
 // Stand-in for the MMC console window and its property sheet: a tree of the snap-in's scope nodes, the
-// selected node's default view, an actions pane with the node's and the view's actions and its verbs.
+// selected node's default view, an actions pane with the node's, the view's and its selection's actions and its verbs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -40,7 +40,9 @@ namespace Microsoft.ManagementConsole
         /// <summary>Runs the action of the selected node or its view shown under that name, as a click would.</summary>
         public void RunAction(string displayName)
         {
-            Action action = Find(CurrentView?.ActionsPaneItems, displayName);
+            Action action = Find(CurrentView?.SelectionData.SelectionObject != null ? CurrentView.SelectionData.ActionsPaneItems : null, displayName);
+            if (action != null) { CurrentView.DoSelectionAction(action); return; }
+            action = Find(CurrentView?.ActionsPaneItems, displayName);
             if (action != null) { CurrentView.DoAction(action); return; }
             action = Find(SelectedNode.ActionsPaneItems, displayName);
             if (action == null) throw new ArgumentException("No action " + displayName);
@@ -99,6 +101,7 @@ namespace Microsoft.ManagementConsole
                         htmlView.Navigated += () => { if (CurrentView == htmlView) Show(node); };
                     }
                     view.ActionsPaneItems.Changed += () => { if (SelectedNode == node) FillActions(); };
+                    view.SelectionData.Changed += () => { if (SelectedNode == node) FillActions(); };
                 }
                 _views[node] = view;
                 node.ActionsPaneItems.Changed += () => { if (SelectedNode == node) FillActions(); };
@@ -126,6 +129,11 @@ namespace Microsoft.ManagementConsole
             _actions.Controls.Add(new Label { Text = "Actions: " + SelectedNode.DisplayName, Font = new Font(Font, FontStyle.Bold), AutoSize = true });
             AddItems(SelectedNode.ActionsPaneItems, SelectedNode.DoAction);
             if (CurrentView != null) AddItems(CurrentView.ActionsPaneItems, CurrentView.DoAction);
+            if (CurrentView?.SelectionData.SelectionObject != null)
+            {
+                _actions.Controls.Add(new Label { Text = CurrentView.SelectionData.DisplayName, Font = new Font(Font, FontStyle.Bold), AutoSize = true });
+                AddItems(CurrentView.SelectionData.ActionsPaneItems, CurrentView.DoSelectionAction);
+            }
             if ((SelectedNode.EnabledStandardVerbs & StandardVerbs.Refresh) != 0) AddLink("Refresh", RefreshNode);
             if ((SelectedNode.EnabledStandardVerbs & StandardVerbs.Properties) != 0) AddLink("Properties", ShowProperties);
         }
@@ -176,10 +184,10 @@ namespace Microsoft.ManagementConsole
         private readonly TabControl _tabs = new TabControl { Dock = DockStyle.Fill };
         private bool _closing;
 
-        internal PropertySheet(ScopeNode node, string title)
+        internal PropertySheet(System.Action<PropertyPageCollection> addPages, string title)
         {
             Text = title;
-            node.AddPropertyPages(Pages);
+            addPages(Pages);
             Size size = new Size(300, 200);
             foreach (PropertyPage page in Pages)
             {
