@@ -39,8 +39,7 @@ namespace Quasavia.Wfp.Tests
         /// <summary>Runs the looper until the helper has been started twice, stops it, and returns the log.</summary>
         public static string RunLooper(Action run, Action stop, string log, string name)
         {
-            Directory.CreateDirectory(Path.Combine(Paths.ProgramData, "etc"));
-            Directory.CreateDirectory(Path.Combine(Paths.ProgramData, "var", "log"));
+            _ = DataRoot.Log;
             File.Delete(log);
             run();
             DateTime end = DateTime.Now.AddSeconds(60);

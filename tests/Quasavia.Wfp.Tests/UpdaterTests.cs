@@ -9,7 +9,7 @@ namespace Quasavia.Wfp.Tests
 {
     /// <summary>
     /// Runs the Updater task as the scheduler would, with helper scripts giving the exit codes:
-    /// updater.exe beside the task, categorizerd.exe and clamav/webavu.exe in BinDir (Quasavia\WebProxy
+    /// updater.exe beside the task, categorizerd.exe and clamav/webavu.exe in BinDir (Quasavia/WebProxy
     /// below the working folder).
     /// </summary>
     public class UpdaterTests
@@ -19,8 +19,7 @@ namespace Quasavia.Wfp.Tests
 
         static UpdaterTests()
         {
-            Directory.CreateDirectory(Path.Combine(Paths.ProgramData, "etc"));
-            Directory.CreateDirectory(Path.Combine(Paths.ProgramData, "var", "log"));
+            _ = DataRoot.Log;
         }
 
         private static string RunTask(int updater, int webavu, int categorizer)
@@ -29,7 +28,6 @@ namespace Quasavia.Wfp.Tests
             HelperScript.Write(Path.Combine(Path.GetDirectoryName(TaskExe), "updater.exe"), $"echo \"updater: $*\"; exit {updater}");
             HelperScript.Write(Path.Combine(bin, "clamav", "webavu.exe"), $"echo \"webavu: $*\"; exit {webavu}");
             HelperScript.Write(Path.Combine(bin, "categorizerd.exe"), $"echo \"categorizerd: $*\"; exit {categorizer}");
-            HelperScript.Sh($"cd '{WorkDir}' && ln -sfn Quasavia/WebProxy 'Quasavia\\\\WebProxy'");
 
             using (Process p = Process.Start(new ProcessStartInfo(TaskExe) { UseShellExecute = false, WorkingDirectory = WorkDir }))
             {
