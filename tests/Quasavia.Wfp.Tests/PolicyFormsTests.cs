@@ -50,14 +50,12 @@ namespace Quasavia.Wfp.Tests
         [Fact]
         public void AdvancedRulesAreSavedOnlyOnceAdvancedExeAcceptsThem()
         {
-            // BinDir is Quasavia\WebProxy below the working folder; Mono does not map that relative
-            // backslash path, so a link of that name points at Quasavia/WebProxy
+            // BinDir is Quasavia/WebProxy below the working folder
             string work = Path.Combine(Path.GetTempPath(), "wfp-policy-forms");
             string cwd = Environment.CurrentDirectory;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "advanced.exe");
             Directory.CreateDirectory(Path.Combine(work, "Quasavia", "WebProxy"));
             File.Delete(Path.Combine(work, "Quasavia", "WebProxy", "advanced.exe"));
-            Exec(work, "ln", @"-sfn Quasavia/WebProxy 'Quasavia\WebProxy'");
             Environment.CurrentDirectory = work;
             try
             {
