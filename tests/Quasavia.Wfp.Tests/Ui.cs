@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -6,10 +7,11 @@ using System.Windows.Forms;
 namespace Quasavia.Wfp.Tests
 {
     /// <summary>
-    /// Runs a form under the Windows Forms message loop on its own thread and acts on it from timers:
+    /// Runs a form under the Windows Forms message loop on the UI thread below and acts on it from timers:
     /// each step runs after the one before it has run or has opened a modal dialog (the next step then
-    /// runs inside that dialog's loop). When the steps are done, every open form is closed. An exception
-    /// in a step or in an event handler, or the timeout, fails the test.
+    /// runs inside that dialog's loop; a step that waits calls Until first). When the steps are done,
+    /// every open form is closed. An exception in a step or in an event handler, or the timeout, fails
+    /// the test.
     /// </summary>
     internal static class Ui
     {
@@ -19,9 +21,11 @@ namespace Quasavia.Wfp.Tests
         {
             Exception error = null;
             Form form = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            ThreadExceptionEventHandler onError = (s, e) => { error = error ?? e.Exception; CloseAll(); };
+            UiThread.Add(() =>
             {
-                Application.ThreadException += (s, e) => { error = error ?? e.Exception; CloseAll(); };
+                Application.ThreadException += onError;
                 try
                 {
                     form = create();
@@ -36,6 +40,7 @@ namespace Quasavia.Wfp.Tests
                             if (n == steps.Length || error != null) { CloseAll(); return; }
                             timers[n + 1].Start();
                             try { steps[n](); }
+                            catch (NotYetException) { timers[n + 1].Stop(); timers[n].Start(); }
                             catch (Exception ex) { error = error ?? ex; CloseAll(); }
                         };
                     }
@@ -43,18 +48,41 @@ namespace Quasavia.Wfp.Tests
                     Application.Run(form);
                 }
                 catch (Exception ex) { error = error ?? ex; }
+                Application.ThreadException -= onError;
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(timeoutSeconds * 1000))
+            if (!done.Wait(timeoutSeconds * 1000))
             {
                 try { form?.BeginInvoke((System.Action)CloseAll); } catch (Exception) { }
-                thread.Join(5000);
+                done.Wait(5000);
                 throw new TimeoutException("The forms did not finish within " + timeoutSeconds + " s; open: "
                     + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
             }
             if (error != null) throw new Exception("UI step failed: " + error.Message, error);
         }
+
+        /// <summary>
+        /// One thread runs every test's forms, one after another: Mono's Windows Forms posts background
+        /// work's completion to the first thread that showed a form, so that thread has to stay.
+        /// </summary>
+        private static readonly BlockingCollection<System.Action> UiThread = StartUiThread();
+
+        private static BlockingCollection<System.Action> StartUiThread()
+        {
+            var work = new BlockingCollection<System.Action>();
+            Thread thread = new Thread(() => { foreach (System.Action w in work.GetConsumingEnumerable()) w(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        /// <summary>Ends the step unless the condition holds; the step then runs again on the next tick.</summary>
+        public static void Until(Func<bool> condition)
+        {
+            if (!condition()) throw new NotYetException();
+        }
+
+        private class NotYetException : Exception { }
 
         /// <summary>The newest open form of the type (that matches), waiting up to 10 s for it to open.</summary>
         public static T Find<T>(Func<T, bool> match = null) where T : Form
