@@ -46,6 +46,8 @@ namespace Quasavia.Wfp.Tests
                     }
                     form.Shown += (s, e) => timers[0].Start();
                     Application.Run(form);
+                    // the thread stays for the next test, so no timer of this one may fire there
+                    foreach (System.Windows.Forms.Timer timer in timers) timer.Dispose();
                 }
                 catch (Exception ex) { error = error ?? ex; }
                 Application.ThreadException -= onError;
