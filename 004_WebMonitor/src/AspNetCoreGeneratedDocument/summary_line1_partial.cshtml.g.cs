@@ -57,42 +57,36 @@ namespace AspNetCoreGeneratedDocument
     #nullable disable
     #nullable restore
     #line 9 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using WebMonitor.Console.Host;
 
 #line default
 #line hidden
     #nullable disable
     #nullable restore
     #line 10 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using WebMonitor.Console.Host.Model;
 
 #line default
 #line hidden
     #nullable disable
     #nullable restore
     #line 11 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using WebMonitor.Console.Host.Controllers;
 
 #line default
 #line hidden
     #nullable disable
     #nullable restore
     #line 12 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using WebMonitor.Console.Host.Utils;
 
 #line default
 #line hidden
     #nullable disable
     #nullable restore
     #line 13 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using static WebMonitor.Console.Host.Utils.Logging.StringBuilding;
 
 #line default
 #line hidden
     #nullable disable
     #nullable restore
     #line 14 "/Views/HistorySpecificUser/summary_line1_partial.cshtml"
-    using WebMonitor.Console.Host.Utils.Logging;
 
 #line default
 #line hidden

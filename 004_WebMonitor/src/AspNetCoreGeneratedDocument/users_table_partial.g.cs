@@ -17,7 +17,6 @@ using WebMonitor.Console;
 #nullable disable
 #nullable restore
 #line (4,2)-(4,24) "/Users/norsatec/Documents/github_projects/webfilter/WebMonitor/src/WebMonitor.Web/Views/_ViewImports.cshtml"
-using WebMonitor.Utils;
 
 #line default
 #line hidden
@@ -31,21 +30,18 @@ using WebMonitor.Console.Models;
 #nullable disable
 #nullable restore
 #line (6,2)-(6,38) "/Users/norsatec/Documents/github_projects/webfilter/WebMonitor/src/WebMonitor.Web/Views/_ViewImports.cshtml"
-using WebMonitor.Utils.Contracts;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line (7,2)-(7,44) "/Users/norsatec/Documents/github_projects/webfilter/WebMonitor/src/WebMonitor.Web/Views/_ViewImports.cshtml"
-using WebFilter.Api.Core.Entities;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line (8,2)-(8,40) "/Users/norsatec/Documents/github_projects/webfilter/WebMonitor/src/WebMonitor.Web/Views/_ViewImports.cshtml"
-using Microsoft.CodeAnalysis.Operations;
 
 #line default
 #line hidden

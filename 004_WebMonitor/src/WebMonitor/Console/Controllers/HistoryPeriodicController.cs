@@ -1,11 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
-using WebMonitor.Console.Database;
-using WebMonitor.Console.Filter;
 using WebMonitor.Console.Models;
-using WebMonitor.Console.Util;
-using WebMonitor.Console.Middleware;
 
 namespace WebMonitor.Console.Controllers;
 using Microsoft.AspNetCore.Mvc;

@@ -58,7 +58,7 @@ namespace WebMonitor.Console.Models
             // dayly/2023-09-22/domains/speed.hetzner.de/users.csv
             string csv = Path.Combine(_storageDir, "users.csv");
             using (var reader = new StreamReader(csv))
-            using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+            using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
             {
                 var userRows = csvReader.GetRecords<dynamic>();
                 // ToList materializes rows before the readers close; returning the lazy sequence

@@ -77,7 +77,7 @@ namespace WebMonitor.Console.Models
             // A missing file throws FileNotFoundException from the StreamReader, and the view
             // model does not catch it.
             using (var reader = new StreamReader(csvFile))
-            using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+            using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
             {
                 var userRows = csvReader.GetRecords<dynamic>();
                 // ToList runs while the reader is open; a deferred sequence would fail after the
@@ -124,7 +124,7 @@ namespace WebMonitor.Console.Models
                 // file.
                 string csv = Path.Combine(_storageDir, "searches.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();
@@ -138,7 +138,7 @@ namespace WebMonitor.Console.Models
             {
                 string csv = Path.Combine(_storageDir, "videos.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();
@@ -153,7 +153,7 @@ namespace WebMonitor.Console.Models
                 // Hourly files have no header like the others, so columns are positional.
                 string csv = Path.Combine(_storageDir, "hourly_bandwidth_per_domain.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = false }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();
@@ -167,7 +167,7 @@ namespace WebMonitor.Console.Models
             {
                 string csv = Path.Combine(_storageDir, "hourly_requests_per_domain.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = false }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();
@@ -181,7 +181,7 @@ namespace WebMonitor.Console.Models
             {
                 string csv = Path.Combine(_storageDir, "hourly_uploads_per_domain.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = false }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();

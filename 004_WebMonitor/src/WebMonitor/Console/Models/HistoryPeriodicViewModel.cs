@@ -48,7 +48,7 @@ namespace WebMonitor.Console.Models
             {
                 string csv = Path.Combine(_storageDir, "users", "items.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
                 {
                     var nonIpRows = csvReader.GetRecords<dynamic>();
                     // Rows are copied into a list so the reader can be closed before the view
@@ -76,7 +76,7 @@ namespace WebMonitor.Console.Models
             {
                 string csv = Path.Combine(_storageDir, "domains", "items.csv");
                 using (var reader = new StreamReader(csv))
-                using (var csvReader = new CsvReader(reader, CultureInfo.InvariantCulture, hasHeaderRecord: false))
+                using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
                 {
                     var rows = csvReader.GetRecords<dynamic>();
                     return rows.ToList();

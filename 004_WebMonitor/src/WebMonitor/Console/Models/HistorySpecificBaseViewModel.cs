@@ -104,6 +104,11 @@ namespace WebMonitor.Console.Models
             }
         }
 
+        /// <summary>
+        /// The bandwidth series of the bandwidth chart, held in the same graph.json time slots.
+        /// </summary>
+        public IEnumerable<Graph> Bytes => Graph;
+
         public string BytesAsString(string bytes)
         {
             Int64 num = 0;
