@@ -1,0 +1,203 @@
+// Stand-in for reporter.exe, the installation's report builder that the Traffic Monitor's
+// ExternalBuilder runs for the "realtime" interval (not in the source). It takes the last
+// `seconds` of the newest access log (Quasavia.Wfp.Stats.Tailer), counts them and writes what the
+// realtime pages read: reports/{interval}/summary.json, graph.json, users/ and domains/ top
+// tables with their totals, stats/{interval}.sqlite (table Entries) and stats/{interval}/data.csv.gz.
+// Each file is written under a temporary name and then renamed over the old one.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Mono.Data.Sqlite;
+using Newtonsoft.Json;
+using Quasavia.Wfp.Data;
+using Quasavia.Wfp.Stats;
+using WebMonitor.Types;
+
+namespace Reporter
+{
+    public class Row
+    {
+        public string timestamp, policy, module, user_ip, user_name, request_method, domain, request_url, response_status, verdict;
+        public long session, response_code, request_size, response_size, response_time;
+        [JsonIgnore] public long categories;
+        [JsonIgnore] public DateTime time;
+    }
+
+    public static class Program
+    {
+        // Entry1's columns, in order: the Entries table and the CSV header
+        static readonly string[] Columns = { "timestamp", "session", "policy", "module", "user_ip", "user_name", "request_method", "domain", "request_url", "response_code", "response_status", "request_size", "response_size", "verdict", "response_time" };
+
+        public static int Main(string[] args)
+        {
+            try
+            {
+                var arg = new Dictionary<string, string>();
+                for (int i = 0; i + 1 < args.Length; i += 2)
+                    arg[args[i].TrimStart('-')] = args[i + 1];
+                string interval = arg["interval"];
+                ReporterOptions options = HistoryFactory.LoadReporter(arg["config"]).Options;
+                string reports = Path.Combine(arg["reports"], interval);
+                string stats = arg["stats"];
+
+                List<Row> rows = new Tailer(16 * 1024 * 1024, options.Seconds).Collect().Select(ToRow).ToList();
+                WriteDatabase(Path.Combine(stats, interval + ".sqlite"), rows);
+                WriteCsv(Path.Combine(stats, interval, "data.csv.gz"), rows);
+                WriteReports(reports, rows, options.Limit);
+                Console.WriteLine("{0}: {1} requests of the last {2} seconds", interval, rows.Count, options.Seconds);
+                return 0;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+                return 1;
+            }
+        }
+
+        static Row ToRow(WfpEntry e)
+        {
+            var request = e.flow.request;
+            string host = request.GetHost();
+            Uri uri;
+            if (host == "N/A" && Uri.TryCreate(request.url, UriKind.Absolute, out uri))
+                host = uri.Host;
+            return new Row
+            {
+                timestamp = e.timestamp, time = DateTime.Parse(e.timestamp, CultureInfo.InvariantCulture), session = e.session,
+                policy = request.policy, module = request.reason, user_ip = e.flow.meta.user_ip,
+                user_name = e.flow.meta.user_name, request_method = request.method, domain = host.Split(':')[0],
+                request_url = request.url, response_code = e.flow.response.code, response_status = e.flow.response.code_str,
+                request_size = e.flow.meta.cread, response_size = e.flow.meta.cwritten, verdict = request.verdict.type,
+                response_time = e.flow.timings.ttfbc, categories = request.categories,
+            };
+        }
+
+        static bool Offensive(Row r) { return (r.categories & (long)BuildInCategories.CATEGORY_ADULT_THEMES_SEXUALITY) != 0; }
+
+        static string User(Row r) { return string.IsNullOrEmpty(r.user_name) ? r.user_ip : r.user_name; }
+
+        static void WriteReports(string dir, List<Row> rows, int limit)
+        {
+            // ten-second slots, epoch in milliseconds
+            WriteJson(Path.Combine(dir, "graph.json"), rows
+                .GroupBy(r => new DateTimeOffset(r.time.AddTicks(-(r.time.Ticks % (TimeSpan.TicksPerSecond * 10)))).ToUnixTimeMilliseconds())
+                .OrderBy(g => g.Key)
+                .Select(g => new { epoch = g.Key, request_url = g.Count(), verdict_block = g.Count(r => r.verdict == "block"), response_size = g.Sum(r => r.response_size), request_size = g.Sum(r => r.request_size) }));
+
+            var tables = new Dictionary<string, Func<IEnumerable<Row>, long>>
+            {
+                ["by_request_url"] = g => g.Count(),
+                ["by_request_size"] = g => g.Sum(r => r.request_size),
+                ["by_response_size"] = g => g.Sum(r => r.response_size),
+                ["blocked"] = g => g.Count(r => r.verdict == "block"),
+                ["offensive"] = g => g.Count(Offensive),
+                ["excluded"] = g => g.Count(r => r.verdict == "bypass"),
+            };
+            foreach (var table in tables)
+            {
+                long total = table.Value(rows);
+                var users = rows.GroupBy(User).Select(g => new { user_id = g.Key, value = table.Value(g) })
+                    .Where(u => u.value > 0).OrderByDescending(u => u.value).Take(limit)
+                    .Select(u => new { u.user_id, u.value, value_percent = Percent(u.value, total) }).ToList();
+                WriteJson(Path.Combine(dir, "users", "top_users_" + table.Key + ".table.json"), users);
+                WriteJson(Path.Combine(dir, "users", "top_users_" + table.Key + ".total.json"),
+                    new { user_id = users.Count.ToString(), value = total, value_percent = 100 });
+
+                var domains = rows.GroupBy(r => r.domain).Select(g => new
+                    {
+                        domain = g.Key,
+                        categories_str = string.Join(", ", CategoryUtils.UnMapName((ulong)g.Aggregate(0L, (c, r) => c | r.categories))),
+                        value = table.Value(g),
+                        user_id = g.Select(User).Distinct().LongCount(),
+                    })
+                    .Where(d => d.value > 0).OrderByDescending(d => d.value).Take(limit)
+                    .Select(d => new { d.domain, d.categories_str, d.value, value_percent = Percent(d.value, total), d.user_id }).ToList();
+                WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".table.json"), domains);
+                WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".total.json"),
+                    new { domain = domains.Count.ToString(), categories_str = "", value = total, value_percent = 100, user_id = rows.Select(User).Distinct().LongCount() });
+            }
+
+            // the summary last: whoever sees the new summary finds the rest written
+            WriteJson(Path.Combine(dir, "summary.json"), new Dictionary<string, long>
+            {
+                ["request_url"] = rows.Count,
+                ["verdict_forward"] = rows.Count(r => r.verdict == "forward"),
+                ["verdict_block"] = rows.Count(r => r.verdict == "block"),
+                ["verdict_bypass"] = rows.Count(r => r.verdict == "bypass"),
+                ["offensive"] = rows.Count(Offensive),
+                ["response_size"] = rows.Sum(r => r.response_size),
+                ["request_size"] = rows.Sum(r => r.request_size),
+                ["domain"] = rows.Select(r => r.domain).Distinct().Count(),
+                ["user_id"] = rows.Select(User).Distinct().Count(),
+                ["policy"] = rows.Select(r => r.policy).Distinct().Count(),
+            });
+        }
+
+        static long Percent(long value, long total) { return total == 0 ? 0 : value * 100 / total; }
+
+        static void WriteJson(string path, object value)
+        {
+            Replace(path, tmp => File.WriteAllText(tmp, JsonConvert.SerializeObject(value)));
+        }
+
+        static void WriteDatabase(string path, List<Row> rows)
+        {
+            Replace(path, tmp =>
+            {
+                using (var connection = new SqliteConnection("Data Source=" + tmp))
+                {
+                    connection.Open();
+                    using (var transaction = connection.BeginTransaction())
+                    {
+                        var create = connection.CreateCommand();
+                        create.CommandText = "CREATE TABLE Entries (" + string.Join(", ", Columns.Select(c => c + (typeof(Row).GetField(c).FieldType == typeof(long) ? " INTEGER" : " TEXT"))) + ")";
+                        create.ExecuteNonQuery();
+                        foreach (var row in rows)
+                        {
+                            var insert = connection.CreateCommand();
+                            insert.CommandText = "INSERT INTO Entries VALUES (" + string.Join(", ", Columns.Select(c => "@" + c)) + ")";
+                            foreach (string c in Columns)
+                                insert.Parameters.AddWithValue("@" + c, typeof(Row).GetField(c).GetValue(row));
+                            insert.ExecuteNonQuery();
+                        }
+                        transaction.Commit();
+                    }
+                }
+            });
+        }
+
+        static void WriteCsv(string path, List<Row> rows)
+        {
+            Replace(path, tmp =>
+            {
+                using (var gzip = new GZipStream(File.Create(tmp), CompressionMode.Compress))
+                using (var writer = new StreamWriter(gzip))
+                {
+                    writer.Write(string.Join(",", Columns) + "\n");
+                    foreach (var row in rows)
+                        writer.Write(string.Join(",", Columns.Select(c => Quote(Convert.ToString(typeof(Row).GetField(c).GetValue(row), CultureInfo.InvariantCulture)))) + "\n");
+                }
+            });
+        }
+
+        static string Quote(string s)
+        {
+            s = s ?? "";
+            return s.IndexOfAny(new[] { ',', '"', '\n', '\r' }) < 0 ? s : "\"" + s.Replace("\"", "\"\"") + "\"";
+        }
+
+        static void Replace(string path, Action<string> write)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            string tmp = path + "." + System.Diagnostics.Process.GetCurrentProcess().Id + ".tmp";
+            write(tmp);
+            if (File.Exists(path))
+                File.Replace(tmp, path, null);
+            else
+                File.Move(tmp, path);
+        }
+    }
+}
