@@ -23,6 +23,8 @@ namespace Reporter
         public string timestamp, policy, module, user_ip, user_name, request_method, domain, request_url, response_status, verdict;
         public long session, response_code, request_size, response_size, response_time;
         [JsonIgnore] public long categories;
+        [JsonIgnore] public string request_type, response_type;
+        [JsonIgnore] public bool download, upload;
         [JsonIgnore] public DateTime time;
     }
 
@@ -72,7 +74,17 @@ namespace Reporter
                 request_url = request.url, response_code = e.flow.response.code, response_status = e.flow.response.code_str,
                 request_size = e.flow.meta.cread, response_size = e.flow.meta.cwritten, verdict = request.verdict.type,
                 response_time = e.flow.timings.ttfbc, categories = request.categories,
+                // a file: a download sent as an attachment or as plain bytes, an upload of a form with files
+                request_type = Header(request.headers, "Content-Type"), response_type = Header(e.flow.response.headers, "Content-Type"),
+                download = Header(e.flow.response.headers, "Content-Disposition").StartsWith("attachment") || Header(e.flow.response.headers, "Content-Type").StartsWith("application/octet-stream"),
+                upload = Header(request.headers, "Content-Type").StartsWith("multipart/form-data"),
             };
+        }
+
+        static string Header(List<RawHeader> headers, string name)
+        {
+            var header = headers.FirstOrDefault(h => string.Equals(h.name, name, StringComparison.OrdinalIgnoreCase));
+            return header == null ? "" : header.value;
         }
 
         static bool Offensive(Row r) { return (r.categories & (long)BuildInCategories.CATEGORY_ADULT_THEMES_SEXUALITY) != 0; }
@@ -118,6 +130,14 @@ namespace Reporter
                 WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".table.json"), domains);
                 WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".total.json"),
                     new { domain = domains.Count.ToString(), categories_str = "", value = total, value_percent = 100, user_id = rows.Select(User).Distinct().LongCount() });
+            }
+
+            foreach (var files in new[] { "downloaded", "uploaded" })
+            {
+                bool down = files == "downloaded";
+                WriteJson(Path.Combine(dir, files + "_files.json"), rows.Where(r => down ? r.download : r.upload)
+                    .OrderByDescending(r => down ? r.response_size : r.request_size).Take(limit)
+                    .Select(r => new { localtime = r.timestamp.Replace('T', ' '), user_id = User(r), r.domain, r.request_url, content_type = down ? r.response_type : r.request_type, r.response_size, r.request_size }));
             }
 
             // the summary last: whoever sees the new summary finds the rest written
