@@ -50,6 +50,11 @@ namespace WebMonitor.Console.Models
             }
         }
 
+        /// <summary>
+        /// The bandwidth series of the bandwidth chart, held in the same graph.json time slots.
+        /// </summary>
+        public IEnumerable<Graph> Bytes => Graph;
+
         public bool UserHasDetailedInfo(string user)
         {
             // Generated reports os other sort, not with weekday and time of day, and this is why a user has no details.
