@@ -21,9 +21,7 @@ namespace Quasavia.Wfp.Tests
 
         public ExclusionsFormTests()
         {
-            _etc = Path.Combine(Paths.ProgramData, "etc");
-            Directory.CreateDirectory(_etc);
-            Directory.CreateDirectory(Path.Combine(Paths.ProgramData, "var"));
+            _etc = DataRoot.Etc;
             foreach (string name in Files)
             {
                 string path = Path.Combine(_etc, name);
@@ -42,12 +40,12 @@ namespace Quasavia.Wfp.Tests
         }
 
         // OnActionExclusionsBy: load exclusions.json, show the form, save when it is dirty.
-        private Exclusions ShowExclusions(ExclusionType type, params Action<Form>[] steps)
+        private Exclusions ShowExclusions(ExclusionType type, params Action[] steps)
         {
             string path = Path.Combine(Paths.EtcDir, "exclusions.json");
             Exclusions list = ConfigFileFactory<Exclusions>.Load(path);
-            ExclusionsForm form = new ExclusionsForm(list, type);
-            Run(form, steps);
+            ExclusionsForm form = null;
+            Ui.Run(() => form = new ExclusionsForm(list, type), steps);
             if (form.IsDirty) ConfigFileFactory<Exclusions>.Save(path, list);
             return ConfigFileFactory<Exclusions>.Load(path);
         }
@@ -58,19 +56,19 @@ namespace Quasavia.Wfp.Tests
             File.WriteAllText(Path.Combine(_etc, "exclusions.json"), "{}");
 
             Exclusions saved = ShowExclusions(ExclusionType.ByDomainName,
-                f => Click(f, "_btnAddNew"),
-                f =>
+                () => Click(Ui.Find<ExclusionsForm>(), "_btnAddNew"),
+                () =>
                 {
                     // a wildcard is refused: OK stays disabled until the value is valid
-                    Get<TextBox>(f, "_txtValue").Text = "*.example.com";
-                    Assert.False(Get<Button>(f, "_btnOk").Enabled);
-                    Get<TextBox>(f, "_txtValue").Text = ".example.com";
-                    Get<CheckBox>(f, "_chkCache").Checked = false;
+                    Form f = Ui.Find<ExclusionAddForm>();
+                    Ui.Get<TextBox>(f, "_txtValue").Text = "*.example.com";
+                    Assert.False(Ui.Get<Button>(f, "_btnOk").Enabled);
+                    Ui.Get<TextBox>(f, "_txtValue").Text = ".example.com";
+                    Ui.Get<CheckBox>(f, "_chkCache").Checked = false;
                     Click(f, "_btnOk");
                 },
-                f => { Get<ListView>(f, "_itemList").Items[0].Selected = true; Click(f, "_btnEdit"); },
-                f => { Get<TextBox>(f, "_txtComment").Text = "updates"; Click(f, "button1"); },
-                f => f.Close());
+                () => { Form f = Ui.Find<ExclusionsForm>(); Ui.Get<ListView>(f, "_itemList").Items[0].Selected = true; Click(f, "_btnEdit"); },
+                () => { Form f = Ui.Find<ExclusionEditForm>(); Ui.Get<TextBox>(f, "_txtComment").Text = "updates"; Click(f, "button1"); });
 
             Exclusion x = Assert.Single(saved.domain_name);
             Assert.Equal(".example.com", x.value);
@@ -81,9 +79,8 @@ namespace Quasavia.Wfp.Tests
             Assert.True(x.exclude.filter);
 
             saved = ShowExclusions(ExclusionType.ByDomainName,
-                f => { Get<ListView>(f, "_itemList").Items[0].Selected = true; Click(f, "_btnRemove"); },
-                f => ClickText(f, "Yes"),
-                f => f.Close());
+                () => { Form f = Ui.Find<ExclusionsForm>(); Ui.Get<ListView>(f, "_itemList").Items[0].Selected = true; Click(f, "_btnRemove"); },
+                () => ClickText(Ui.Find<Form>(), "Yes"));
 
             Assert.Empty(saved.domain_name);
         }
@@ -98,16 +95,16 @@ namespace Quasavia.Wfp.Tests
             try
             {
                 Exclusions saved = ShowExclusions(ExclusionType.ByDomainSubnet,
-                    f => Click(f, "_btnImport"),
-                    f => Click(f, "_btnBrowse"),
-                    f =>
+                    () => Click(Ui.Find<ExclusionsForm>(), "_btnImport"),
+                    () => Click(Ui.Find<ExclusionImportForm>(), "_btnBrowse"),
+                    () =>
                     {
                         // the file dialog: type the path and open it
+                        Form f = Ui.Find<Form>(d => !(d is ExclusionImportForm));
                         All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = txt;
                         ClickText(f, "Open");
                     },
-                    f => { Get<TextBox>(f, "_txtComment").Text = " lab "; Click(f, "button1"); },
-                    f => f.Close());
+                    () => { Form f = Ui.Find<ExclusionImportForm>(); Ui.Get<TextBox>(f, "_txtComment").Text = " lab "; Click(f, "button1"); });
 
                 Assert.Equal(new[] { "10.0.0.0/24", "192.168.1.0/28" }, saved.domain_subnet.Select(x => x.value));
                 Assert.All(saved.domain_subnet, x => { Assert.Equal("lab", x.comment); Assert.True(x.enable); });
@@ -127,25 +124,24 @@ namespace Quasavia.Wfp.Tests
 
             // the IpLabels action of MainNode
             Authentication auth = ConfigFileFactory<Authentication>.Load(path);
-            IpLabelsListForm form = new IpLabelsListForm(auth.user_labelling);
+            IpLabelsListForm form = null;
             IpLabelsItemForm item = null;
-            Run(form,
-                f => Click(f, "_btnAddNew"),
-                f =>
+            Ui.Run(() => form = new IpLabelsListForm(auth.user_labelling),
+                () => Click(Ui.Find<IpLabelsListForm>(), "_btnAddNew"),
+                () =>
                 {
-                    item = (IpLabelsItemForm)f;
-                    Get<TextBox>(f, "_txtLabel").Text = "Reception";
-                    Get<TextBox>(f, "_txtIpAddr").Text = "192.168.1.300";
-                    Click(f, "btnOk");
+                    item = Ui.Find<IpLabelsItemForm>();
+                    Ui.Get<TextBox>(item, "_txtLabel").Text = "Reception";
+                    Ui.Get<TextBox>(item, "_txtIpAddr").Text = "192.168.1.300";
+                    Click(item, "btnOk");
                 },
-                f => ClickText(f, "OK"),
-                f =>
+                () => ClickText(Ui.Find<Form>(), "OK"),
+                () =>
                 {
-                    Assert.Same(item, f);
-                    Get<TextBox>(f, "_txtIpAddr").Text = "192.168.1.30";
-                    Click(f, "btnOk");
-                },
-                f => f.Close());
+                    Assert.Same(item, Ui.Find<Form>());
+                    Ui.Get<TextBox>(item, "_txtIpAddr").Text = "192.168.1.30";
+                    Click(item, "btnOk");
+                });
             if (form.IsDirty) ConfigFileFactory<Authentication>.Save(path, auth);
 
             UserLabel label = Assert.Single(ConfigFileFactory<Authentication>.Load(path).user_labelling.labels);
@@ -163,22 +159,23 @@ namespace Quasavia.Wfp.Tests
 
             try
             {
-                DomainRecategorizerForm form = new DomainRecategorizerForm();
-                Run(form,
-                    f => Click(f, "_btnAddNew"),
-                    f =>
+                Ui.Run(() => new DomainRecategorizerForm(),
+                    () => Click(Ui.Find<DomainRecategorizerForm>(), "_btnAddNew"),
+                    () =>
                     {
-                        Get<TextBox>(f, "_txtValue").Text = "shop.example.net";
+                        Form f = Ui.Find<DomainRecategorizerItemForm>();
+                        Ui.Get<TextBox>(f, "_txtValue").Text = "shop.example.net";
                         Click(f, "btnOk");
                     },
                     // no category checked: refused, the dialog stays open
-                    f => ClickText(f, "OK"),
-                    f =>
+                    () => ClickText(Ui.Find<Form>(), "OK"),
+                    () =>
                     {
-                        Get<ListView>(f, "_categoriesList").Items[0].Checked = true;
+                        Form f = Ui.Find<DomainRecategorizerItemForm>();
+                        Ui.Get<ListView>(f, "_categoriesList").Items[0].Checked = true;
                         Click(f, "btnOk");
                     },
-                    f => Click(f, "btnOk"));
+                    () => Click(Ui.Find<DomainRecategorizerForm>(), "btnOk"));
 
                 RecatDomain d = Assert.Single(ConfigFileFactory<List<RecatDomain>>.Load(Path.Combine(folder, "net.json")));
                 Assert.Equal("shop.example.net", d.domain);
@@ -194,35 +191,6 @@ namespace Quasavia.Wfp.Tests
         /////////////////////////////////////////////////////////////////////////
         // Driving the dialogs
 
-        // Shows the form modally; each step runs on the topmost open form, one after another, from a
-        // fresh timer so that a step that opens a modal dialog does not hold up the next one.
-        private static void Run(Form form, params Action<Form>[] steps)
-        {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            Exception error = null;
-            Action next = null;
-            next = () =>
-            {
-                if (queue.Count == 0) return;
-                Timer t = new Timer() { Interval = 200 };
-                t.Tick += (s, e) =>
-                {
-                    t.Stop();
-                    t.Dispose();
-                    Form top = Application.OpenForms.Cast<Form>().Last();
-                    Action<Form> step = queue.Dequeue();
-                    next();
-                    try { step(top); }
-                    catch (Exception ex) { error = error ?? ex; foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList()) open.Close(); }
-                };
-                t.Start();
-            };
-            next();
-            form.ShowDialog();
-            if (error != null) throw new Exception("GUI step failed", error);
-            Assert.Empty(queue);
-        }
-
         private static IEnumerable<Control> All(Control c)
         {
             foreach (Control x in c.Controls)
@@ -232,14 +200,9 @@ namespace Quasavia.Wfp.Tests
             }
         }
 
-        private static T Get<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
-        }
-
         private static void Click(Form f, string name)
         {
-            Get<Button>(f, name).PerformClick();
+            Ui.Get<Button>(f, name).PerformClick();
         }
 
         private static void ClickText(Form f, string text)
