@@ -1,5 +1,6 @@
 // Stand-in for the MMC console window and its property sheet: a tree of the snap-in's scope nodes, the
-// selected node's default view, an actions pane with the node's, the view's and its selection's actions and its verbs.
+// selected node's default view, an actions pane with the node's, the view's and the view's selection's
+// actions and its verbs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
