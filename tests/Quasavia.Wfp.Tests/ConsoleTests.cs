@@ -159,6 +159,33 @@ namespace Quasavia.Wfp.Tests
         }
 
         [Fact]
+        public void ApplyOnAClusterServerLeavesTheConfigurationCopyForItsClients()
+        {
+            string[] pems = { "license.pem", "client_auth_ca.pem", "myca.pem", "secure_proxy.pem" };
+            KeepingFiles(pems.Concat(new[] { "config.json", "cluster.json" }).ToArray(), () =>
+            {
+                // the copy takes every settings file, so none may be missing
+                foreach (string pem in pems.Select(p => Path.Combine(DataRoot.Etc, p)).Where(p => !File.Exists(p)))
+                    File.WriteAllText(pem, "");
+                Cluster cluster = new Cluster();
+                cluster.server.enabled = true;
+                ClusterFactory.Save(cluster, Paths.ClusterJson);
+                RunConsole(
+                    () => console.RunAction("Apply All Changes and Restart Service"),
+                    () =>
+                    {
+                        Button close = Ui.Get<Button>(Ui.Find<ServiceRestartForm>(), "_btnClose");
+                        Ui.Until(() => close.Enabled);
+                        close.PerformClick();
+                    });
+                Config config = ConfigFactory.Load(Paths.ConfigJson);
+                string zip = Path.Combine(Paths.ClusterDir, config.timestamp + "-" + config.version + ".zip");
+                try { Assert.True(new FileInfo(zip).Length > 0); }
+                finally { File.Delete(zip); }
+            });
+        }
+
+        [Fact]
         public void ClusterPagesSaveClusterJsonAndAClientNeedsItsServer()
         {
             KeepingFiles(new[] { "cluster.json" }, () =>
