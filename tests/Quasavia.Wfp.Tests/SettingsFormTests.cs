@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AeroWizard;
-using Newtonsoft.Json.Linq;
 using Quasavia.Wfp.Data;
 using Quasavia.Wfp.MmcSnapIn;
 using Quasavia.Wfp.MmcSnapIn.Settings;
