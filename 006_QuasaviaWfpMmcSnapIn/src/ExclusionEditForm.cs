@@ -53,9 +53,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             _chkReferer.Checked = item.referer;
             // For category exclusions the referer box is disabled, but its loaded value is still
             // written back by SaveFromUi.
-            if (
-                item.etype == ExclusionType.ByCategory ||
-                item.etype == ExclusionType.ByCategory)
+            if (item.etype == ExclusionType.ByCategory)
             {
                 _chkReferer.Enabled = false;
             }
