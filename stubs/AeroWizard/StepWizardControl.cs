@@ -10,17 +10,9 @@ using System.Windows.Forms;
 
 namespace AeroWizard
 {
-    public class WizardPageInitEventArgs : EventArgs
-    {
-        public WizardPageInitEventArgs(WizardPage previousPage) { PreviousPage = previousPage; }
-        public WizardPage PreviousPage { get; }
-    }
+    public class WizardPageInitEventArgs : EventArgs { }
 
-    public class WizardPageConfirmEventArgs : CancelEventArgs
-    {
-        public WizardPageConfirmEventArgs(WizardPage page) { Page = page; }
-        public WizardPage Page { get; }
-    }
+    public class WizardPageConfirmEventArgs : CancelEventArgs { }
 
     public class WizardPage : Panel
     {
@@ -38,11 +30,11 @@ namespace AeroWizard
         internal StepWizardControl Owner;
         internal string StepText;
 
-        internal void RaiseInitialize(WizardPage previous) { Initialize?.Invoke(this, new WizardPageInitEventArgs(previous)); }
+        internal void RaiseInitialize() { Initialize?.Invoke(this, new WizardPageInitEventArgs()); }
 
         internal bool RaiseCommit()
         {
-            WizardPageConfirmEventArgs e = new WizardPageConfirmEventArgs(this);
+            WizardPageConfirmEventArgs e = new WizardPageConfirmEventArgs();
             Commit?.Invoke(this, e);
             return !e.Cancel;
         }
@@ -97,7 +89,7 @@ namespace AeroWizard
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (SelectedPage == null && Pages.Count > 0) Select(Pages[0], null);
+            if (SelectedPage == null && Pages.Count > 0) Select(Pages[0]);
         }
 
         /// <summary>Next, or Finish on the last page: the page's Commit may cancel and keep the page.</summary>
@@ -113,12 +105,12 @@ namespace AeroWizard
         public void NextPage(WizardPage nextPage, bool addToHistory)
         {
             if (addToHistory && SelectedPage != null) _history.Push(SelectedPage);
-            Select(nextPage, SelectedPage);
+            Select(nextPage);
         }
 
         public void PreviousPage()
         {
-            if (_history.Count > 0) Select(_history.Pop(), SelectedPage);
+            if (_history.Count > 0) Select(_history.Pop());
         }
 
         private WizardPage Following(WizardPage page)
@@ -128,7 +120,7 @@ namespace AeroWizard
             return index + 1 < Pages.Count ? Pages[index + 1] : null;
         }
 
-        private void Select(WizardPage page, WizardPage previous)
+        private void Select(WizardPage page)
         {
             _content.Controls.Clear();
             page.Dock = DockStyle.Fill;
@@ -137,7 +129,7 @@ namespace AeroWizard
             _steps.Controls.Clear();
             foreach (WizardPage p in Pages)
                 _steps.Controls.Add(new Label { Text = p.StepText ?? p.Text, AutoSize = true, Font = new Font(StepListFont ?? Font, p == page ? FontStyle.Bold : FontStyle.Regular) });
-            page.RaiseInitialize(previous);
+            page.RaiseInitialize();
             UpdateButtons();
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }

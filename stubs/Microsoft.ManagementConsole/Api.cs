@@ -27,11 +27,9 @@ namespace Microsoft.ManagementConsole
     {
         public Action(string displayName, string description, int imageIndex, object tag)
         {
-            DisplayName = displayName; Description = description; ImageIndex = imageIndex; Tag = tag;
+            DisplayName = displayName; Tag = tag;
         }
         public string DisplayName { get; set; }
-        public string Description { get; set; }
-        public int ImageIndex { get; set; }
         public object Tag { get; set; }
     }
 
@@ -41,11 +39,9 @@ namespace Microsoft.ManagementConsole
     {
         public ActionGroup(string displayName, string description, int imageIndex)
         {
-            DisplayName = displayName; Description = description; ImageIndex = imageIndex;
+            DisplayName = displayName;
         }
         public string DisplayName { get; set; }
-        public string Description { get; set; }
-        public int ImageIndex { get; set; }
         public ActionsPaneItemCollection Items { get; } = new ActionsPaneItemCollection();
     }
 
@@ -218,8 +214,7 @@ namespace Microsoft.ManagementConsole
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class SnapInSettingsAttribute : Attribute
     {
-        public SnapInSettingsAttribute(string snapInId) { SnapInId = snapInId; }
-        public string SnapInId { get; }
+        public SnapInSettingsAttribute(string snapInId) { }
         public string DisplayName { get; set; }
         public string Description { get; set; }
     }

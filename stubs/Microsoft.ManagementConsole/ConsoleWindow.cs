@@ -36,8 +36,6 @@ namespace Microsoft.ManagementConsole
         /// <summary>The selected node's default view, created when the node was first selected.</summary>
         public View CurrentView => SelectedNode != null && _views.ContainsKey(SelectedNode) ? _views[SelectedNode] : null;
 
-        public void Select(ScopeNode node) { _tree.SelectedNode = Find(_tree.Nodes, node); }
-
         /// <summary>Runs the action of the selected node or its view shown under that name, as a click would.</summary>
         public void RunAction(string displayName)
         {
@@ -59,17 +57,6 @@ namespace Microsoft.ManagementConsole
             TreeNode item = new TreeNode(node.DisplayName, node.ImageIndex, node.SelectedImageIndex) { Tag = node };
             foreach (ScopeNode child in node.Children) item.Nodes.Add(AddNode(child));
             return item;
-        }
-
-        private static TreeNode Find(TreeNodeCollection nodes, ScopeNode node)
-        {
-            foreach (TreeNode item in nodes)
-            {
-                if (item.Tag == node) return item;
-                TreeNode found = Find(item.Nodes, node);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         private static Action Find(ActionsPaneItemCollection items, string displayName)
