@@ -10,6 +10,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using Mono.Data.Sqlite;
 using Newtonsoft.Json;
 using Quasavia.Wfp.Data;
@@ -31,7 +32,8 @@ namespace Reporter
     public static class Program
     {
         // Entry1's columns, in order: the Entries table and the CSV header
-        static readonly string[] Columns = { "timestamp", "session", "policy", "module", "user_ip", "user_name", "request_method", "domain", "request_url", "response_code", "response_status", "request_size", "response_size", "verdict", "response_time" };
+        static readonly FieldInfo[] Columns = new[] { "timestamp", "session", "policy", "module", "user_ip", "user_name", "request_method", "domain", "request_url", "response_code", "response_status", "request_size", "response_size", "verdict", "response_time" }
+            .Select(typeof(Row).GetField).ToArray();
 
         public static int Main(string[] args)
         {
@@ -63,6 +65,7 @@ namespace Reporter
         {
             var request = e.flow.request;
             string host = request.GetHost();
+            string requestType = Header(request.headers, "Content-Type"), responseType = Header(e.flow.response.headers, "Content-Type");
             Uri uri;
             if (host == "N/A" && Uri.TryCreate(request.url, UriKind.Absolute, out uri))
                 host = uri.Host;
@@ -75,9 +78,9 @@ namespace Reporter
                 request_size = e.flow.meta.cread, response_size = e.flow.meta.cwritten, verdict = request.verdict.type,
                 response_time = e.flow.timings.ttfbc, categories = request.categories,
                 // a file: a download sent as an attachment or as plain bytes, an upload of a form with files
-                request_type = Header(request.headers, "Content-Type"), response_type = Header(e.flow.response.headers, "Content-Type"),
-                download = Header(e.flow.response.headers, "Content-Disposition").StartsWith("attachment") || Header(e.flow.response.headers, "Content-Type").StartsWith("application/octet-stream"),
-                upload = Header(request.headers, "Content-Type").StartsWith("multipart/form-data"),
+                request_type = requestType, response_type = responseType,
+                download = Header(e.flow.response.headers, "Content-Disposition").StartsWith("attachment") || responseType.StartsWith("application/octet-stream"),
+                upload = requestType.StartsWith("multipart/form-data"),
             };
         }
 
@@ -173,14 +176,15 @@ namespace Reporter
                     using (var transaction = connection.BeginTransaction())
                     {
                         var create = connection.CreateCommand();
-                        create.CommandText = "CREATE TABLE Entries (" + string.Join(", ", Columns.Select(c => c + (typeof(Row).GetField(c).FieldType == typeof(long) ? " INTEGER" : " TEXT"))) + ")";
+                        create.CommandText = "CREATE TABLE Entries (" + string.Join(", ", Columns.Select(c => c.Name + (c.FieldType == typeof(long) ? " INTEGER" : " TEXT"))) + ")";
                         create.ExecuteNonQuery();
+                        var insert = connection.CreateCommand();
+                        insert.CommandText = "INSERT INTO Entries VALUES (" + string.Join(", ", Columns.Select(c => "@" + c.Name)) + ")";
                         foreach (var row in rows)
                         {
-                            var insert = connection.CreateCommand();
-                            insert.CommandText = "INSERT INTO Entries VALUES (" + string.Join(", ", Columns.Select(c => "@" + c)) + ")";
-                            foreach (string c in Columns)
-                                insert.Parameters.AddWithValue("@" + c, typeof(Row).GetField(c).GetValue(row));
+                            insert.Parameters.Clear();
+                            foreach (var c in Columns)
+                                insert.Parameters.AddWithValue("@" + c.Name, c.GetValue(row));
                             insert.ExecuteNonQuery();
                         }
                         transaction.Commit();
@@ -196,9 +200,9 @@ namespace Reporter
                 using (var gzip = new GZipStream(File.Create(tmp), CompressionMode.Compress))
                 using (var writer = new StreamWriter(gzip))
                 {
-                    writer.Write(string.Join(",", Columns) + "\n");
+                    writer.Write(string.Join(",", Columns.Select(c => c.Name)) + "\n");
                     foreach (var row in rows)
-                        writer.Write(string.Join(",", Columns.Select(c => Quote(Convert.ToString(typeof(Row).GetField(c).GetValue(row), CultureInfo.InvariantCulture)))) + "\n");
+                        writer.Write(string.Join(",", Columns.Select(c => Quote(Convert.ToString(c.GetValue(row), CultureInfo.InvariantCulture)))) + "\n");
                 }
             });
         }
