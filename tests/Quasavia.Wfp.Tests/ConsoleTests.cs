@@ -25,21 +25,6 @@ namespace Quasavia.Wfp.Tests
             Ui.Run(90, () => console = new ConsoleWindow(new WebFilteringProxySnapIn()), steps);
         }
 
-        /// <summary>Runs the body and puts the named etc files back as they were.</summary>
-        static void KeepingFiles(string[] names, System.Action body)
-        {
-            var saved = names.ToDictionary(n => n, n => File.Exists(Path.Combine(DataRoot.Etc, n)) ? File.ReadAllBytes(Path.Combine(DataRoot.Etc, n)) : null);
-            try { body(); }
-            finally
-            {
-                foreach (var file in saved)
-                {
-                    string path = Path.Combine(DataRoot.Etc, file.Key);
-                    if (file.Value == null) File.Delete(path); else File.WriteAllBytes(path, file.Value);
-                }
-            }
-        }
-
         static Policy NewPolicy(string name, int priority)
         {
             return new Policy { name = name, priority = priority, enabled = true };
@@ -68,7 +53,7 @@ namespace Quasavia.Wfp.Tests
         [Fact]
         public void TreeHoldsMonitoringBelowTheRootWhoseViewListsThePolicies()
         {
-            KeepingFiles(new[] { "policies.json" }, () =>
+            using (new KeptEtcFiles("policies.json"))
             {
                 WritePolicies(NewPolicy("default", -1), NewPolicy("Staff", 1));
                 RunConsole(() =>
@@ -78,13 +63,13 @@ namespace Quasavia.Wfp.Tests
                     Assert.Equal(new[] { "Monitoring" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                     Assert.Equal(new[] { "Staff", "default" }, ListedPolicies());
                 });
-            });
+            }
         }
 
         [Fact]
         public void NewPolicyIsSavedAndListed()
         {
-            KeepingFiles(new[] { "policies.json" }, () =>
+            using (new KeptEtcFiles("policies.json"))
             {
                 WritePolicies(NewPolicy("default", -1), NewPolicy("Staff", 1));
                 RunConsole(
@@ -97,7 +82,7 @@ namespace Quasavia.Wfp.Tests
                     },
                     () => Assert.Equal(new[] { "Guests", "Staff", "default" }, ListedPolicies()));
                 Assert.Equal(2, SavedPolicies().Single(p => p.name == "Guests").priority);
-            });
+            }
         }
 
         [Fact]
@@ -134,13 +119,13 @@ namespace Quasavia.Wfp.Tests
                     form.Close();
                 });
             }
-            KeepingFiles(new[] { "config.json" }, () => RunConsole(steps.ToArray()));
+            using (new KeptEtcFiles("config.json")) RunConsole(steps.ToArray());
         }
 
         [Fact]
         public void ReloadSavesTheConfigurationAndShowsThatThereIsNoServiceManager()
         {
-            KeepingFiles(new[] { "config.json" }, () =>
+            using (new KeptEtcFiles("config.json"))
             {
                 long version = ConfigFactory.Load(Paths.ConfigJson).version;
                 RunConsole(
@@ -155,14 +140,14 @@ namespace Quasavia.Wfp.Tests
                         close.PerformClick();
                     });
                 Assert.Equal(version + 1, ConfigFactory.Load(Paths.ConfigJson).version);
-            });
+            }
         }
 
         [Fact]
         public void ApplyOnAClusterServerLeavesTheConfigurationCopyForItsClients()
         {
             string[] pems = { "license.pem", "client_auth_ca.pem", "myca.pem", "secure_proxy.pem" };
-            KeepingFiles(pems.Concat(new[] { "config.json", "cluster.json" }).ToArray(), () =>
+            using (new KeptEtcFiles(pems.Concat(new[] { "config.json", "cluster.json" }).ToArray()))
             {
                 // the copy takes every settings file, so none may be missing
                 foreach (string pem in pems.Select(p => Path.Combine(DataRoot.Etc, p)).Where(p => !File.Exists(p)))
@@ -182,13 +167,13 @@ namespace Quasavia.Wfp.Tests
                 string zip = Path.Combine(Paths.ClusterDir, config.timestamp + "-" + config.version + ".zip");
                 try { Assert.True(new FileInfo(zip).Length > 0); }
                 finally { File.Delete(zip); }
-            });
+            }
         }
 
         [Fact]
         public void ClusterPagesSaveClusterJsonAndAClientNeedsItsServer()
         {
-            KeepingFiles(new[] { "cluster.json" }, () =>
+            using (new KeptEtcFiles("cluster.json"))
             {
                 ClusterFactory.Save(new Cluster(), Paths.ClusterJson);
                 PropertySheet sheet = null;
@@ -217,13 +202,13 @@ namespace Quasavia.Wfp.Tests
                 Assert.Equal(ClusterSyncMode.ModeHttpsNoVerify, cluster.settings.GetCurrentSyncMode());
                 Assert.Equal(new object[] { true, "127.0.0.1", 19000 }, new object[] { cluster.server.enabled, cluster.server.listen_address, cluster.server.listen_port });
                 Assert.Equal(new object[] { true, "127.0.0.1", 18999 }, new object[] { cluster.client.enabled, cluster.client.server_address, cluster.client.server_port });
-            });
+            }
         }
 
         [Fact]
         public void SelectedPolicyPropertiesRulesMembersAndRemovalAreSaved()
         {
-            KeepingFiles(new[] { "policies.json" }, () =>
+            using (new KeptEtcFiles("policies.json"))
             {
                 WritePolicies(NewPolicy("default", -1), NewPolicy("Staff", 1), NewPolicy("Guests", 2));
                 StepWizardControl steps = null;
@@ -269,7 +254,7 @@ namespace Quasavia.Wfp.Tests
                     () => Ui.Find<Form>(f => f.Text == "Confirm Deletion").DialogResult = DialogResult.Yes,
                     () => Assert.Equal(new[] { "Staff", "default" }, ListedPolicies()));
                 Assert.Equal(new[] { "default", "Staff" }, SavedPolicies().Select(p => p.name));
-            });
+            }
         }
 
         [Fact]
@@ -277,7 +262,7 @@ namespace Quasavia.Wfp.Tests
         {
             string old = Path.Combine(Path.GetDirectoryName(Paths.ProgramData), "4.7");
             string oldEtc = Path.Combine(old, "etc");
-            KeepingFiles(new[] { "policies.json", "network.json", "myca.pem", "myca.der" }, () =>
+            using (new KeptEtcFiles("policies.json", "network.json", "myca.pem", "myca.der"))
             {
                 try
                 {
@@ -315,7 +300,7 @@ namespace Quasavia.Wfp.Tests
                 {
                     Directory.Delete(old, true);
                 }
-            });
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -44,6 +46,25 @@ namespace Quasavia.Wfp.Tests
             }
             foreach (string sub in Directory.GetDirectories(from))
                 CopyMissing(sub, Path.Combine(to, Path.GetFileName(sub)));
+        }
+    }
+
+    /// <summary>Keeps the named files under etc/ as they are now; disposing puts them back and deletes those that were missing.</summary>
+    public sealed class KeptEtcFiles : IDisposable
+    {
+        private readonly Dictionary<string, byte[]> _saved;
+
+        public KeptEtcFiles(params string[] names)
+        {
+            _saved = names.Select(n => Path.Combine(DataRoot.Etc, n)).ToDictionary(p => p, p => File.Exists(p) ? File.ReadAllBytes(p) : null);
+        }
+
+        public void Dispose()
+        {
+            foreach (var file in _saved)
+            {
+                if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
+            }
         }
     }
 }

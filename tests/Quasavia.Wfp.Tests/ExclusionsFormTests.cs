@@ -15,29 +15,10 @@ namespace Quasavia.Wfp.Tests
     /// </summary>
     public class ExclusionsFormTests : IDisposable
     {
-        private readonly string _etc;
-        private readonly Dictionary<string, byte[]> _saved = new Dictionary<string, byte[]>();
-        private static readonly string[] Files = { "exclusions.json", "auth.json", "recats.json", "exclusions.json.bak", "auth.json.bak", "recats.json.bak" };
+        private readonly string _etc = DataRoot.Etc;
+        private readonly KeptEtcFiles _kept = new KeptEtcFiles("exclusions.json", "auth.json", "recats.json", "exclusions.json.bak", "auth.json.bak", "recats.json.bak");
 
-        public ExclusionsFormTests()
-        {
-            _etc = DataRoot.Etc;
-            foreach (string name in Files)
-            {
-                string path = Path.Combine(_etc, name);
-                if (File.Exists(path)) _saved[name] = File.ReadAllBytes(path);
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (string name in Files)
-            {
-                string path = Path.Combine(_etc, name);
-                if (_saved.ContainsKey(name)) File.WriteAllBytes(path, _saved[name]);
-                else File.Delete(path);
-            }
-        }
+        public void Dispose() => _kept.Dispose();
 
         // OnActionExclusionsBy: load exclusions.json, show the form, save when it is dirty.
         private Exclusions ShowExclusions(ExclusionType type, params Action[] steps)

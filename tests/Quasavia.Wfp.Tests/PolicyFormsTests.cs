@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,12 +17,6 @@ namespace Quasavia.Wfp.Tests
         {
             TreeView tree = Ui.Get<TreeView>(form, "_treeView");
             tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == node);
-        }
-
-        static void Exec(string dir, string file, string arguments)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, WorkingDirectory = dir }))
-                p.WaitForExit();
         }
 
         [Fact]
@@ -54,8 +47,9 @@ namespace Quasavia.Wfp.Tests
             string work = Path.Combine(Path.GetTempPath(), "wfp-policy-forms");
             string cwd = Environment.CurrentDirectory;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "advanced.exe");
-            Directory.CreateDirectory(Path.Combine(work, "Quasavia", "WebProxy"));
-            File.Delete(Path.Combine(work, "Quasavia", "WebProxy", "advanced.exe"));
+            string bin = Path.Combine(work, "Quasavia", "WebProxy");
+            Directory.CreateDirectory(bin);
+            File.Delete(Path.Combine(bin, "advanced.exe"));
             Environment.CurrentDirectory = work;
             try
             {
@@ -73,7 +67,7 @@ namespace Quasavia.Wfp.Tests
                     {
                         Assert.True(form.Visible);
                         Assert.Equal("", policy.rules.block_advanced.value);
-                        Exec(work, "install", "-m 755 \"" + exe + "\" Quasavia/WebProxy/");
+                        HelperScript.Sh("install -m 755 '" + exe + "' '" + bin + "/'");
                         Ui.Get<Button>(form, "_btnOk").PerformClick();
                     });
                 Assert.Equal(DialogResult.OK, form.DialogResult);

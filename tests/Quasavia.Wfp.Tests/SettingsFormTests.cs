@@ -19,30 +19,11 @@ namespace Quasavia.Wfp.Tests
     /// </summary>
     public class SettingsFormTests : IDisposable
     {
-        private readonly Dictionary<string, byte[]> _saved = new Dictionary<string, byte[]>();
-        private readonly string[] _files = { "network.json", "geoip.json", "adblock.json", "bypass.json", "decrypt.json", "auth.json", "myca.pem", "myca.der", "myca.pem.bak" };
+        private readonly KeptEtcFiles _kept = new KeptEtcFiles("network.json", "geoip.json", "adblock.json", "bypass.json", "decrypt.json", "auth.json", "myca.pem", "myca.der", "myca.pem.bak");
         private SettingsForm _form;
         private DialogResult _result;
 
-        public SettingsFormTests()
-        {
-            foreach (string name in _files)
-            {
-                string path = Etc(name);
-                _saved[name] = File.Exists(path) ? File.ReadAllBytes(path) : null;
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (var pair in _saved)
-            {
-                if (pair.Value != null)
-                    File.WriteAllBytes(Etc(pair.Key), pair.Value);
-                else if (File.Exists(Etc(pair.Key)))
-                    File.Delete(Etc(pair.Key));
-            }
-        }
+        public void Dispose() => _kept.Dispose();
 
         private static string Etc(string name) => Path.Combine(DataRoot.Etc, name);
 

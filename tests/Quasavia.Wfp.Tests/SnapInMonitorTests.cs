@@ -53,8 +53,7 @@ namespace Quasavia.Wfp.Tests
         public void GeneralPageOkSavesTheRealtimeWindow()
         {
             string dir = Path.Combine(DataRoot.Etc, "traffic");
-            string saved = File.ReadAllText(Path.Combine(dir, "collector.json"));
-            try
+            using (new KeptEtcFiles(Path.Combine("traffic", "collector.json")))
             {
                 ConsoleWindow console = null;
                 Ui.Run(() => console = new ConsoleWindow(new MonitorNode()),
@@ -68,10 +67,6 @@ namespace Quasavia.Wfp.Tests
                         ((Button)sheet.AcceptButton).PerformClick();
                     });
                 Assert.Equal(123, HistoryFactory.Load(dir).Collector.Realtime.SecondsCount);
-            }
-            finally
-            {
-                File.WriteAllText(Path.Combine(dir, "collector.json"), saved);
             }
         }
 

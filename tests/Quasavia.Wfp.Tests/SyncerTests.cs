@@ -1,15 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Quasavia.Wfp.Data;
 using Quasavia.Wfp.Syncer;
 using Xunit;
 
 namespace Quasavia.Wfp.Tests
 {
-    /// <summary>Writes the shell scripts that stand in for a helper where a test needs a certain behaviour or exit code.</summary>
+    /// <summary>Writes the shell scripts that stand in for a helper where a test needs a certain behaviour or exit code, and runs the services' loopers on them.</summary>
     internal static class HelperScript
     {
         public static void Sh(string command)
@@ -27,31 +27,47 @@ namespace Quasavia.Wfp.Tests
             Sh("chmod +x '" + path + "'");
         }
 
-        /// <summary>A helper whose first run prints its arguments and exits, and whose later runs print them and run until stopped.</summary>
-        public static string WriteExitingOnce(string exe, string name)
+        /// <summary>
+        /// Puts name.exe beside the service's assembly as a helper whose first run prints its arguments and
+        /// exits and whose later runs print them and run until stopped, runs the looper until it has started
+        /// the helper twice, stops it, checks in name.log that the helper was restarted and that the stop
+        /// ended it. argsPattern matches what the helper printed after its pid.
+        /// </summary>
+        public static void RunLooper(Assembly service, string name, Action run, Action stop, string argsPattern)
         {
+            string exe = Path.Combine(Path.GetDirectoryName(service.Location), name + ".exe");
             string runs = exe + ".runs";
+            string logFile = Path.Combine(DataRoot.Log, name + ".log");
             File.Delete(runs);
+            File.Delete(logFile);
             Write(exe, $"echo \"{name} run $$: $*\"\n[ -e '{runs}' ] && exec sleep 600\ntouch '{runs}'");
-            return runs;
-        }
-
-        /// <summary>Runs the looper until the helper has been started twice, stops it, and returns the log.</summary>
-        public static string RunLooper(Action run, Action stop, string log, string name)
-        {
-            _ = DataRoot.Log;
-            File.Delete(log);
-            run();
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (DateTime.Now < end && (!File.Exists(log) || Regex.Matches(File.ReadAllText(log), name + " run ").Count < 2))
+            try
             {
-                Thread.Sleep(500);
+                run();
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (DateTime.Now < end && (!File.Exists(logFile) || Regex.Matches(File.ReadAllText(logFile), name + " run ").Count < 2))
+                {
+                    Thread.Sleep(500);
+                }
             }
-            stop();
-            return File.ReadAllText(log);
+            finally
+            {
+                stop();
+                File.Delete(exe);
+                File.Delete(runs);
+            }
+
+            string log = File.ReadAllText(logFile);
+            Assert.Equal(2, Regex.Matches(log, name + ".exe is starting...").Count);
+            Assert.Contains("SyncExe is not running any more, restarting it...", log);
+            MatchCollection lines = Regex.Matches(log, name + @" run (\d+)" + argsPattern);
+            Assert.Equal(2, lines.Count);
+            Assert.Contains("Parent told us to stop", log);
+            Assert.Contains($"Process {exe} finished with exit code", log);
+            Assert.False(IsAlive(int.Parse(lines[1].Groups[1].Value)));
         }
 
-        public static bool IsAlive(int pid)
+        private static bool IsAlive(int pid)
         {
             try
             {
@@ -69,27 +85,8 @@ namespace Quasavia.Wfp.Tests
         [Fact]
         public void LooperStartsSyncdLogsItsOutputRestartsItWhenItExitsAndStopEndsIt()
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(SyncExe).Assembly.Location), "syncd.exe");
-            string runs = HelperScript.WriteExitingOnce(exe, "syncd");
             SyncExeLooper looper = new SyncExeLooper();
-            try
-            {
-                string log = HelperScript.RunLooper(looper.Run, looper.Stop, Path.Combine(Paths.LogDir, "syncd.log"), "syncd");
-
-                Assert.Equal(2, Regex.Matches(log, "syncd.exe is starting...").Count);
-                Assert.Contains("SyncExe is not running any more, restarting it...", log);
-                MatchCollection lines = Regex.Matches(log, @"syncd run (\d+): \r?\n");
-                Assert.Equal(2, lines.Count);
-                Assert.Contains("Parent told us to stop", log);
-                Assert.Contains($"Process {exe} finished with exit code", log);
-                Assert.False(HelperScript.IsAlive(int.Parse(lines[1].Groups[1].Value)));
-            }
-            finally
-            {
-                looper.Stop();
-                File.Delete(exe);
-                File.Delete(runs);
-            }
+            HelperScript.RunLooper(typeof(SyncExe).Assembly, "syncd", looper.Run, looper.Stop, @": \r?\n");
         }
     }
 }
