@@ -1,6 +1,6 @@
 // Stand-in for the MMC console window and its property sheet: a tree of the snap-in's scope nodes, the
 // selected node's default view, an actions pane with the node's, the view's and the view's selection's
-// actions and its verbs.
+// actions and its verbs; an exception that a clicked action or verb lets out shows in an error box.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -105,7 +105,7 @@ namespace Microsoft.ManagementConsole
             else if (current is HtmlView html)
             {
                 LinkLabel link = new LinkLabel { Text = html.Url?.ToString(), AutoSize = true, Location = new Point(8, 8) };
-                link.LinkClicked += (s, e) => System.Diagnostics.Process.Start(link.Text);
+                link.LinkClicked += (s, e) => Report(() => System.Diagnostics.Process.Start(link.Text));
                 _viewHost.Controls.Add(link);
             }
             FillActions();
@@ -142,11 +142,11 @@ namespace Microsoft.ManagementConsole
             }
         }
 
-        private static void AddMenuItems(ToolStripItemCollection menu, ActionsPaneItemCollection items, System.Action<Action> run)
+        private void AddMenuItems(ToolStripItemCollection menu, ActionsPaneItemCollection items, System.Action<Action> run)
         {
             foreach (ActionsPaneItem item in items)
             {
-                if (item is Action action) menu.Add(action.DisplayName, null, (s, e) => run(action));
+                if (item is Action action) menu.Add(action.DisplayName, null, (s, e) => Report(() => run(action)));
                 else if (item is ActionSeparator) menu.Add(new ToolStripSeparator());
                 else if (item is ActionGroup group)
                 {
@@ -160,9 +160,16 @@ namespace Microsoft.ManagementConsole
         private LinkLabel AddLink(string text, System.Action click)
         {
             LinkLabel link = new LinkLabel { Text = text, AutoSize = true, Margin = new Padding(8, 3, 3, 3) };
-            if (click != null) link.LinkClicked += (s, e) => click();
+            if (click != null) link.LinkClicked += (s, e) => Report(click);
             _actions.Controls.Add(link);
             return link;
+        }
+
+        /// <summary>Runs what a click starts; as in MMC, an exception that the snap-in lets out shows in an error box and the console stays.</summary>
+        private void Report(System.Action run)
+        {
+            try { run(); }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message, "Snap-in Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 

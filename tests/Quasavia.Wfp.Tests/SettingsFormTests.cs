@@ -19,7 +19,8 @@ namespace Quasavia.Wfp.Tests
     /// </summary>
     public class SettingsFormTests : IDisposable
     {
-        private readonly KeptEtcFiles _kept = new KeptEtcFiles("network.json", "geoip.json", "adblock.json", "bypass.json", "decrypt.json", "auth.json", "myca.pem", "myca.der", "myca.pem.bak");
+        private readonly KeptEtcFiles _kept = new KeptEtcFiles("network.json", "geoip.json", "adblock.json", "bypass.json", "decrypt.json", "auth.json", "myca.pem", "myca.der", "myca.pem.bak",
+            Path.Combine("av", "avd.json"), Path.Combine("av", "avd.json.bak"), Path.Combine("av", "clamd.conf"), Path.Combine("av", "freshclam.conf"));
         private SettingsForm _form;
         private DialogResult _result;
 
@@ -115,11 +116,18 @@ namespace Quasavia.Wfp.Tests
                     Select("GEO-IP Filtering");
                     Assert.Equal("8181", ConfigFileFactory<Network>.Load(Etc("network.json")).plain_proxy.port);
                     Get<TextBox>("_geoipApiKey").Text = "key-from-settings-test";
+                    Select("ClamAV AntiVirus");
+                    Get<RadioButton>("_radioModeComplete").Checked = true;
                 },
                 () => Click(_form, "_btnOk"));
 
             Assert.Equal(DialogResult.OK, _result);
             Assert.Equal("key-from-settings-test", ConfigFileFactory<GeoIp>.Load(Etc("geoip.json")).apikey);
+            Assert.Equal(Av.ModeComplete, AvFactory.Load(Etc(Path.Combine("av", "avd.json"))).mode);
+            string[] clamd = File.ReadAllLines(Etc(Path.Combine("av", "clamd.conf")));
+            Assert.DoesNotContain(clamd, line => line.Contains("{{LogFile}}"));
+            Assert.Contains("", clamd);
+            Assert.True(File.Exists(Etc(Path.Combine("av", "freshclam.conf"))));
         }
 
         [Fact]
