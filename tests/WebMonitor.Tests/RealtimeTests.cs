@@ -21,10 +21,10 @@ public class RealtimeTests
         public void Emit(LogEvent e) { lock (this) Add(e); }
     }
 
-    static string AccessLine(DateTime time, string user, string host, string verdict, int written)
+    static string AccessLine(DateTime time, string user, string host, string verdict, int written, string path = "/")
     {
         return "{\"timestamp\":\"" + time.ToString("yyyy-MM-ddTHH:mm:ss") + "\",\"session\":7,\"flow\":{\"meta\":{\"user_ip\":\"10.1.1.1\",\"user_name\":\"" + user +
-            "\",\"cread\":100,\"cwritten\":" + written + "},\"request\":{\"method\":\"GET\",\"url\":\"http://" + host + "/\",\"headers\":[{\"name\":\"Host\",\"value\":\"" + host +
+            "\",\"cread\":100,\"cwritten\":" + written + "},\"request\":{\"method\":\"GET\",\"url\":\"http://" + host + path + "\",\"headers\":[{\"name\":\"Host\",\"value\":\"" + host +
             "\"}],\"categories\":2,\"verdict\":{\"type\":\"" + verdict + "\"},\"policy\":\"Default\"},\"response\":{\"code\":200,\"code_str\":\"OK\"}}}";
     }
 
@@ -67,6 +67,55 @@ public class RealtimeTests
             Assert.DoesNotContain("old.example", activity);
             var list = JsonDocument.Parse(client.GetStringAsync("/history/specific/realtime/activity/list/?user=alice").Result).RootElement;
             Assert.Equal(2, list.GetProperty("filtered_rows").GetInt32());
+        }
+        finally
+        {
+            File.Delete(log);
+        }
+    }
+
+    [Fact]
+    public void The_realtime_tables_link_users_and_domains_to_reports_of_their_own_rows()
+    {
+        var last = new DateTime(2999, 12, 31, 12, 0, 0);
+        string log = Path.Combine(Installation.ProgramData, "var", "log", "2999-12-31.access.log");
+        DataRoot.Prepare();
+        File.WriteAllLines(log, new[] {
+            AccessLine(last.AddSeconds(-100), "carol", "c.example", "forward", 1000),
+            AccessLine(last.AddSeconds(-60), "carol", "search.example", "forward", 500, "/search?q=flot+charts"),
+            AccessLine(last.AddSeconds(-50), "carol", "www.youtube.com", "forward", 700, "/watch?v=vid42"),
+            AccessLine(last, "dave", "c.example", "block", 4000) });
+        try
+        {
+            using var factory = new WebApplicationFactory<Program>();
+            var client = factory.CreateClient();
+            string Get(string url)
+            {
+                var response = client.GetAsync(url).Result;
+                string body = response.Content.ReadAsStringAsync().Result;
+                Assert.True(response.StatusCode == HttpStatusCode.OK, url + " answered " + response.StatusCode + ": " + body);
+                return body;
+            }
+            string realtime = "/history/specific/realtime/";
+            string summary = Path.Combine(Installation.ReportsDir, "realtime", "summary.json");
+            Assert.True(Until(() => File.Exists(summary) && File.ReadAllText(summary).Contains("\"request_url\":4,") && Directory.Exists(Path.Combine(Installation.ReportsDir, "realtime", "users", "carol"))));
+            string user = realtime + "user/carol/", domain = realtime + "domain/c.example/";
+            Assert.Contains(user + "summary/", Get(realtime + "users/"));
+            Assert.Contains(domain + "summary/", Get(realtime + "domains/"));
+
+            Assert.Contains("User carol", Get(user + "summary/"));
+            string domains = Get(user + "domains/");
+            Assert.Contains("search.example", domains);
+            Assert.DoesNotContain("dave", domains);
+            Assert.Contains("[11, 3]", Get(user + "time_of_day/"));
+            Assert.Contains("flot charts", Get(user + "files/"));
+            Assert.Contains("vid42", Get(user + "videos/"));
+
+            Assert.Contains("Domain c.example", Get(domain + "summary/"));
+            string users = Get(domain + "users/");
+            Assert.Contains("dave", users);
+            Assert.Contains("carol", users);
+            Assert.Contains("[12, 1]", Get(domain + "timeofday/"));
         }
         finally
         {

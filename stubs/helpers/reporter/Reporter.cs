@@ -2,7 +2,10 @@
 // ExternalBuilder runs for the "realtime" interval (not in the source). It takes the last
 // `seconds` of the newest access log (Quasavia.Wfp.Stats.Tailer), counts them and writes what the
 // realtime pages read: reports/{interval}/summary.json, graph.json, users/ and domains/ top
-// tables with their totals, stats/{interval}.sqlite (table Entries) and stats/{interval}/data.csv.gz.
+// tables with their totals, downloaded and uploaded files, a folder of the same files for each
+// listed user (with its domains tables, time of day, searches and videos) and each listed domain
+// (with its users tables and time of day), stats/{interval}.sqlite (table Entries) and
+// stats/{interval}/data.csv.gz.
 // Each file is written under a temporary name and then renamed over the old one.
 using System;
 using System.Collections.Generic;
@@ -94,33 +97,75 @@ namespace Reporter
 
         static string User(Row r) { return string.IsNullOrEmpty(r.user_name) ? r.user_ip : r.user_name; }
 
+        static readonly Dictionary<string, Func<IEnumerable<Row>, long>> Tables = new Dictionary<string, Func<IEnumerable<Row>, long>>
+        {
+            ["by_request_url"] = g => g.Count(),
+            ["by_request_size"] = g => g.Sum(r => r.request_size),
+            ["by_response_size"] = g => g.Sum(r => r.response_size),
+            ["blocked"] = g => g.Count(r => r.verdict == "block"),
+            ["offensive"] = g => g.Count(Offensive),
+            ["excluded"] = g => g.Count(r => r.verdict == "bypass"),
+        };
+
         static void WriteReports(string dir, List<Row> rows, int limit)
         {
-            // ten-second slots, epoch in milliseconds
-            WriteJson(Path.Combine(dir, "graph.json"), rows
-                .GroupBy(r => new DateTimeOffset(r.time.AddTicks(-(r.time.Ticks % (TimeSpan.TicksPerSecond * 10)))).ToUnixTimeMilliseconds())
-                .OrderBy(g => g.Key)
-                .Select(g => new { epoch = g.Key, request_url = g.Count(), verdict_block = g.Count(r => r.verdict == "block"), response_size = g.Sum(r => r.response_size), request_size = g.Sum(r => r.request_size) }));
+            HashSet<string> users = WriteTopUsers(dir, rows, limit), domains = WriteTopDomains(dir, rows, limit);
+            WriteFiles(dir, rows, limit);
 
-            var tables = new Dictionary<string, Func<IEnumerable<Row>, long>>
+            // each listed user and domain gets a folder of its own rows; folders of those no longer listed go
+            foreach (var listed in new[] { ("users", users), ("domains", domains) })
+                foreach (string folder in Directory.GetDirectories(Path.Combine(dir, listed.Item1)))
+                    if (!listed.Item2.Contains(Path.GetFileName(folder)))
+                        Directory.Delete(folder, true);
+
+            foreach (string user in users)
             {
-                ["by_request_url"] = g => g.Count(),
-                ["by_request_size"] = g => g.Sum(r => r.request_size),
-                ["by_response_size"] = g => g.Sum(r => r.response_size),
-                ["blocked"] = g => g.Count(r => r.verdict == "block"),
-                ["offensive"] = g => g.Count(Offensive),
-                ["excluded"] = g => g.Count(r => r.verdict == "bypass"),
-            };
-            foreach (var table in tables)
+                string userDir = Path.Combine(dir, "users", user);
+                List<Row> own = rows.Where(r => User(r) == user).ToList();
+                WriteTopDomains(userDir, own, limit);
+                WriteFiles(userDir, own, limit);
+                WriteSearchesAndVideos(userDir, own);
+                WriteTimeOfDay(userDir, own);
+                WriteSummary(userDir, own);
+            }
+            foreach (string domain in domains)
+            {
+                string domainDir = Path.Combine(dir, "domains", domain);
+                List<Row> own = rows.Where(r => r.domain == domain).ToList();
+                WriteTopUsers(domainDir, own, limit);
+                WriteTimeOfDay(domainDir, own);
+                WriteSummary(domainDir, own);
+            }
+
+            // the summary last: whoever sees the new summary finds the rest written
+            WriteSummary(dir, rows);
+        }
+
+        /// <summary>Writes the top users tables of the rows and returns the users that they list.</summary>
+        static HashSet<string> WriteTopUsers(string dir, List<Row> rows, int limit)
+        {
+            var listed = new HashSet<string>();
+            foreach (var table in Tables)
             {
                 long total = table.Value(rows);
                 var users = rows.GroupBy(User).Select(g => new { user_id = g.Key, value = table.Value(g) })
                     .Where(u => u.value > 0).OrderByDescending(u => u.value).Take(limit)
                     .Select(u => new { u.user_id, u.value, value_percent = Percent(u.value, total) }).ToList();
+                listed.UnionWith(users.Select(u => u.user_id));
                 WriteJson(Path.Combine(dir, "users", "top_users_" + table.Key + ".table.json"), users);
                 WriteJson(Path.Combine(dir, "users", "top_users_" + table.Key + ".total.json"),
                     new { user_id = users.Count.ToString(), value = total, value_percent = 100 });
+            }
+            return listed;
+        }
 
+        /// <summary>Writes the top domains tables of the rows and returns the domains that they list.</summary>
+        static HashSet<string> WriteTopDomains(string dir, List<Row> rows, int limit)
+        {
+            var listed = new HashSet<string>();
+            foreach (var table in Tables)
+            {
+                long total = table.Value(rows);
                 var domains = rows.GroupBy(r => r.domain).Select(g => new
                     {
                         domain = g.Key,
@@ -130,11 +175,16 @@ namespace Reporter
                     })
                     .Where(d => d.value > 0).OrderByDescending(d => d.value).Take(limit)
                     .Select(d => new { d.domain, d.categories_str, d.value, value_percent = Percent(d.value, total), d.user_id }).ToList();
+                listed.UnionWith(domains.Select(d => d.domain));
                 WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".table.json"), domains);
                 WriteJson(Path.Combine(dir, "domains", "top_domains_" + table.Key + ".total.json"),
                     new { domain = domains.Count.ToString(), categories_str = "", value = total, value_percent = 100, user_id = rows.Select(User).Distinct().LongCount() });
             }
+            return listed;
+        }
 
+        static void WriteFiles(string dir, List<Row> rows, int limit)
+        {
             foreach (var files in new[] { "downloaded", "uploaded" })
             {
                 bool down = files == "downloaded";
@@ -142,8 +192,46 @@ namespace Reporter
                     .OrderByDescending(r => down ? r.response_size : r.request_size).Take(limit)
                     .Select(r => new { localtime = r.timestamp.Replace('T', ' '), user_id = User(r), r.domain, r.request_url, content_type = down ? r.response_type : r.request_type, r.response_size, r.request_size }));
             }
+        }
 
-            // the summary last: whoever sees the new summary finds the rest written
+        /// <summary>
+        /// Searches are requests to a search engine's /search with the query in q (or p); videos are YouTube's
+        /// /watch?v= pages. Title, category and description would need a YouTube API key, so they stay empty.
+        /// </summary>
+        static void WriteSearchesAndVideos(string dir, List<Row> rows)
+        {
+            var urls = rows.Select(r => new { r, uri = Uri.TryCreate(r.request_url, UriKind.Absolute, out Uri uri) ? uri : null }).Where(u => u.uri != null).ToList();
+            WriteJson(Path.Combine(dir, "searches.json"), urls
+                .Where(u => u.uri.AbsolutePath.EndsWith("/search") && (Param(u.uri, "q") ?? Param(u.uri, "p")) != null)
+                .Select(u => new { localtime = u.r.timestamp.Replace('T', ' '), u.r.session, u.r.domain, query = Param(u.uri, "q") ?? Param(u.uri, "p") }));
+            WriteJson(Path.Combine(dir, "videos.json"), urls
+                .Where(u => u.r.domain.EndsWith("youtube.com") && u.uri.AbsolutePath == "/watch" && Param(u.uri, "v") != null)
+                .Select(u => new { localtime = u.r.timestamp.Replace('T', ' '), u.r.session, video_id = Param(u.uri, "v"), video_title = "", video_category = "", video_desc = "" }));
+        }
+
+        static string Param(Uri uri, string name)
+        {
+            foreach (string pair in uri.Query.TrimStart('?').Split('&'))
+                if (pair.StartsWith(name + "="))
+                    return Uri.UnescapeDataString(pair.Substring(name.Length + 1).Replace('+', ' '));
+            return null;
+        }
+
+        static void WriteTimeOfDay(string dir, List<Row> rows)
+        {
+            foreach (var value in new Dictionary<string, Func<IEnumerable<Row>, long>> { ["request_url"] = Tables["by_request_url"], ["response_size"] = Tables["by_response_size"], ["request_size"] = Tables["by_request_size"] })
+                WriteJson(Path.Combine(dir, "time_of_day_by_" + value.Key + ".json"),
+                    Enumerable.Range(0, 24).Select(hour => new { hour, value = value.Value(rows.Where(r => r.time.Hour == hour)) }));
+        }
+
+        static void WriteSummary(string dir, List<Row> rows)
+        {
+            // ten-second slots, epoch in milliseconds
+            WriteJson(Path.Combine(dir, "graph.json"), rows
+                .GroupBy(r => new DateTimeOffset(r.time.AddTicks(-(r.time.Ticks % (TimeSpan.TicksPerSecond * 10)))).ToUnixTimeMilliseconds())
+                .OrderBy(g => g.Key)
+                .Select(g => new { epoch = g.Key, request_url = g.Count(), verdict_block = g.Count(r => r.verdict == "block"), response_size = g.Sum(r => r.response_size), request_size = g.Sum(r => r.request_size) }));
+
             WriteJson(Path.Combine(dir, "summary.json"), new Dictionary<string, long>
             {
                 ["request_url"] = rows.Count,
