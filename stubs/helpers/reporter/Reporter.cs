@@ -97,6 +97,8 @@ namespace Reporter
 
         static string User(Row r) { return string.IsNullOrEmpty(r.user_name) ? r.user_ip : r.user_name; }
 
+        static string LocalTime(Row r) { return r.timestamp.Replace('T', ' '); }
+
         static readonly Dictionary<string, Func<IEnumerable<Row>, long>> Tables = new Dictionary<string, Func<IEnumerable<Row>, long>>
         {
             ["by_request_url"] = g => g.Count(),
@@ -118,10 +120,11 @@ namespace Reporter
                     if (!listed.Item2.Contains(Path.GetFileName(folder)))
                         Directory.Delete(folder, true);
 
+            ILookup<string, Row> byUser = rows.ToLookup(User), byDomain = rows.ToLookup(r => r.domain);
             foreach (string user in users)
             {
                 string userDir = Path.Combine(dir, "users", user);
-                List<Row> own = rows.Where(r => User(r) == user).ToList();
+                List<Row> own = byUser[user].ToList();
                 WriteTopDomains(userDir, own, limit);
                 WriteFiles(userDir, own, limit);
                 WriteSearchesAndVideos(userDir, own);
@@ -131,7 +134,7 @@ namespace Reporter
             foreach (string domain in domains)
             {
                 string domainDir = Path.Combine(dir, "domains", domain);
-                List<Row> own = rows.Where(r => r.domain == domain).ToList();
+                List<Row> own = byDomain[domain].ToList();
                 WriteTopUsers(domainDir, own, limit);
                 WriteTimeOfDay(domainDir, own);
                 WriteSummary(domainDir, own);
@@ -190,7 +193,7 @@ namespace Reporter
                 bool down = files == "downloaded";
                 WriteJson(Path.Combine(dir, files + "_files.json"), rows.Where(r => down ? r.download : r.upload)
                     .OrderByDescending(r => down ? r.response_size : r.request_size).Take(limit)
-                    .Select(r => new { localtime = r.timestamp.Replace('T', ' '), user_id = User(r), r.domain, r.request_url, content_type = down ? r.response_type : r.request_type, r.response_size, r.request_size }));
+                    .Select(r => new { localtime = LocalTime(r), user_id = User(r), r.domain, r.request_url, content_type = down ? r.response_type : r.request_type, r.response_size, r.request_size }));
             }
         }
 
@@ -202,11 +205,13 @@ namespace Reporter
         {
             var urls = rows.Select(r => new { r, uri = Uri.TryCreate(r.request_url, UriKind.Absolute, out Uri uri) ? uri : null }).Where(u => u.uri != null).ToList();
             WriteJson(Path.Combine(dir, "searches.json"), urls
-                .Where(u => u.uri.AbsolutePath.EndsWith("/search") && (Param(u.uri, "q") ?? Param(u.uri, "p")) != null)
-                .Select(u => new { localtime = u.r.timestamp.Replace('T', ' '), u.r.session, u.r.domain, query = Param(u.uri, "q") ?? Param(u.uri, "p") }));
+                .Where(u => u.uri.AbsolutePath.EndsWith("/search"))
+                .Select(u => new { u.r, query = Param(u.uri, "q") ?? Param(u.uri, "p") }).Where(s => s.query != null)
+                .Select(s => new { localtime = LocalTime(s.r), s.r.session, s.r.domain, s.query }));
             WriteJson(Path.Combine(dir, "videos.json"), urls
-                .Where(u => u.r.domain.EndsWith("youtube.com") && u.uri.AbsolutePath == "/watch" && Param(u.uri, "v") != null)
-                .Select(u => new { localtime = u.r.timestamp.Replace('T', ' '), u.r.session, video_id = Param(u.uri, "v"), video_title = "", video_category = "", video_desc = "" }));
+                .Where(u => u.r.domain.EndsWith("youtube.com") && u.uri.AbsolutePath == "/watch")
+                .Select(u => new { u.r, video_id = Param(u.uri, "v") }).Where(v => v.video_id != null)
+                .Select(v => new { localtime = LocalTime(v.r), v.r.session, v.video_id, video_title = "", video_category = "", video_desc = "" }));
         }
 
         static string Param(Uri uri, string name)
@@ -219,9 +224,9 @@ namespace Reporter
 
         static void WriteTimeOfDay(string dir, List<Row> rows)
         {
-            foreach (var value in new Dictionary<string, Func<IEnumerable<Row>, long>> { ["request_url"] = Tables["by_request_url"], ["response_size"] = Tables["by_response_size"], ["request_size"] = Tables["by_request_size"] })
-                WriteJson(Path.Combine(dir, "time_of_day_by_" + value.Key + ".json"),
-                    Enumerable.Range(0, 24).Select(hour => new { hour, value = value.Value(rows.Where(r => r.time.Hour == hour)) }));
+            foreach (string value in new[] { "request_url", "response_size", "request_size" })
+                WriteJson(Path.Combine(dir, "time_of_day_by_" + value + ".json"),
+                    Enumerable.Range(0, 24).Select(hour => new { hour, value = Tables["by_" + value](rows.Where(r => r.time.Hour == hour)) }));
         }
 
         static void WriteSummary(string dir, List<Row> rows)
