@@ -45,7 +45,7 @@ namespace Quasavia.Wfp.Tests
             {
                 run();
                 DateTime end = DateTime.Now.AddSeconds(60);
-                while (DateTime.Now < end && (!File.Exists(logFile) || Regex.Matches(File.ReadAllText(logFile), name + " run ").Count < 2))
+                while (DateTime.Now < end && (!File.Exists(logFile) || Regex.Matches(ReadShared(logFile), name + " run ").Count < 2))
                 {
                     Thread.Sleep(500);
                 }
@@ -57,7 +57,7 @@ namespace Quasavia.Wfp.Tests
                 File.Delete(runs);
             }
 
-            string log = File.ReadAllText(logFile);
+            string log = ReadShared(logFile);
             Assert.Equal(2, Regex.Matches(log, name + ".exe is starting...").Count);
             Assert.Contains("SyncExe is not running any more, restarting it...", log);
             MatchCollection lines = Regex.Matches(log, name + @" run (\d+)" + argsPattern);
@@ -65,6 +65,15 @@ namespace Quasavia.Wfp.Tests
             Assert.Contains("Parent told us to stop", log);
             Assert.Contains($"Process {exe} finished with exit code", log);
             Assert.False(IsAlive(int.Parse(lines[1].Groups[1].Value)));
+        }
+
+        /// <summary>Reads the log while the looper may be writing it: a plain read would deny it writing (Mono keeps Windows' sharing rules).</summary>
+        private static string ReadShared(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         private static bool IsAlive(int pid)
