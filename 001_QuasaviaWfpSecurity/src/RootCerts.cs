@@ -125,16 +125,7 @@ namespace Quasavia.Wfp.Security
             BigInteger serialNumber = Utils.GenerateSerialNumber(random);
 
             // distinguished name table.
-            string subjzctDn =
-                string.Format("C={1},ST={2},L={3},O={4},OU={5},CN={0}",
-                    info.CommonName,
-                    info.Country,
-                    info.State,
-                    info.City,
-                    info.Organization,
-                    info.Department);
-
-            X509Name issuerDn = new X509Name(subjzctDn);
+            X509Name issuerDn = Utils.SubjectName(info);
 
             ISignatureFactory signatureFactory =
                 new Asn1SignatureFactory("SHA256WithRSA", keyPair.Private, random);
@@ -146,7 +137,7 @@ namespace Quasavia.Wfp.Security
             certGenerator.SetSerialNumber(serialNumber);
             certGenerator.SetIssuerDN(issuerDn);
 
-            certGenerator.SetSubjectDN(new X509Name(subjzctDn));
+            certGenerator.SetSubjectDN(Utils.SubjectName(info));
 
             // make validity period start from yesterday to account timezones
             var validUntilDate = DateTime.UtcNow.Date.AddDays(-1).AddYears((int)info.ValidityYears);

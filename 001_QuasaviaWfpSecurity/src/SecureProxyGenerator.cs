@@ -34,16 +34,6 @@ namespace Quasavia.Wfp.Security
         /// </summary>
         private static List<Object> CreateSecureProxyObj(RootCa ca, CertProps info)
         {
-            var serverCertDn =
-                string.Format("C={1},ST={2},L={3},O={4},OU={5},CN={0}",
-                    info.CommonName,
-                    info.Country,
-                    info.State,
-                    info.City,
-                    info.Organization,
-                    info.Department);
-
-
             SecureRandom random = Utils.GetSecureRandom();
             AsymmetricCipherKeyPair keyPair = Utils.GenerateKeyPair(random);
             BigInteger serialNumber = Utils.GenerateSerialNumber(random);
@@ -68,7 +58,7 @@ namespace Quasavia.Wfp.Security
             certGenerator.SetSerialNumber(serialNumber);
             certGenerator.SetIssuerDN(issuerDN);
 
-            certGenerator.SetSubjectDN(new X509Name(serverCertDn));
+            certGenerator.SetSubjectDN(Utils.SubjectName(info));
 
             // make validity period start from yesterday to account timezones
             var validUntilDate = DateTime.UtcNow.Date.AddDays(-1).AddYears((int)info.ValidityYears);

@@ -1,5 +1,7 @@
 namespace Quasavia.Wfp.Security
 {
+    using Org.BouncyCastle.Asn1;
+    using Org.BouncyCastle.Asn1.X509;
     using Org.BouncyCastle.Crypto;
     using Org.BouncyCastle.Crypto.Generators;
     using Org.BouncyCastle.Crypto.Parameters;
@@ -8,6 +10,7 @@ namespace Quasavia.Wfp.Security
     using Org.BouncyCastle.Security;
     using Org.BouncyCastle.Utilities;
     using Org.BouncyCastle.X509;
+    using System.Collections.Generic;
     using System.Linq;
 
     /// <summary>
@@ -24,6 +27,17 @@ namespace Quasavia.Wfp.Security
         {
             // Each call gives a new generator backed by the Windows CryptoAPI.
             return new SecureRandom(new CryptoApiRandomGenerator());
+        }
+
+        /// <summary>
+        /// Builds a certificate's subject name from its properties, one field at a time, so a
+        /// comma or another separator in a value stays part of that value.
+        /// </summary>
+        public static X509Name SubjectName(CertProps info)
+        {
+            return new X509Name(
+                new List<DerObjectIdentifier> { X509Name.C, X509Name.ST, X509Name.L, X509Name.O, X509Name.OU, X509Name.CN },
+                new List<string> { info.Country, info.State, info.City, info.Organization, info.Department, info.CommonName });
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System.IO;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.X509;
 using Quasavia.Wfp.Security;
 using Xunit;
 
@@ -20,6 +22,20 @@ namespace Quasavia.Wfp.Tests
             Assert.True(loaded.IsCa);
             Assert.Equal(ca.CertificateAsDer, loaded.CertificateAsDer);
             File.Delete(pem);
+        }
+
+        [Fact]
+        public void NamesWithCommasStayWholeInRootAndSecureProxyCertificates()
+        {
+            var props = CertProps.Default;
+            props.Organization = "Acme, Inc.";
+            RootCa ca = RootCaGenerator.CreateNew(props);
+            SecureProxy proxy = SecureProxyGenerator.CreateNew(ca, props);
+
+            foreach (byte[] der in new[] { ca.CertificateAsDer, proxy.CertificateAsDer })
+            {
+                Assert.Equal(new[] { "Acme, Inc." }, new X509CertificateParser().ReadCertificate(der).SubjectDN.GetValueList(X509Name.O));
+            }
         }
     }
 }
