@@ -25,7 +25,10 @@ namespace WebMonitor.Console
 
         public void Configure(IApplicationBuilder app, IWebHostEnvironment env)
         {
-            app.UseDeveloperExceptionPage();
+            if (env.IsDevelopment())
+            {
+                app.UseDeveloperExceptionPage();
+            }
             app.UseSerilogRequestLogging();
             app.UseStaticFiles();
             // Routing must come before authorization and endpoints so the selected endpoint is
