@@ -46,6 +46,9 @@ namespace Quasavia.Wfp.Updater
                 // first move to backup all files in categories_ai
                 foreach ( string file in Directory.GetFiles( categories_ai_path ) )
                 {
+                    // skip backups left by a previous run
+                    if ( file.EndsWith(".bak", System.StringComparison.OrdinalIgnoreCase) ) continue;
+
                     // compose with .bak postfix
                     string mv_file = file + ".bak";
 

@@ -95,6 +95,12 @@ namespace Quasavia.Wfp.Tests
                 Assert.Contains($"copying {Path.Combine(categorized, "updater-test-new.txt")} to {Path.Combine(spool, "updater-test-new.txt")} ...", log);
                 Assert.Contains("AI categorizer completed normally, some new domains were AI categorized", log);
                 Assert.Contains("System.NotImplementedException", log);
+
+                // the next run backs up the copied file and leaves the earlier backup as it is
+                RunTask(10, 0, 10);
+                Assert.Equal("new", File.ReadAllText(Path.Combine(spool, "updater-test-new.txt.bak")));
+                Assert.Equal("old", File.ReadAllText(Path.Combine(spool, "updater-test-old.txt.bak")));
+                Assert.False(File.Exists(Path.Combine(spool, "updater-test-old.txt.bak.bak")));
             }
             finally
             {
