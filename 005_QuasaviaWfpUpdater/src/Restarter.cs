@@ -69,6 +69,7 @@ namespace Quasavia.Wfp.Updater
                         // Stop throws if the service is already stopped; that is logged and the
                         // start is still attempted.
                         service_ctl.Stop();
+                        service_ctl.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromMilliseconds(30000));
                         _log.Write( "Service is stopped successfully." );
                     }
                     catch ( Exception stop_e )
@@ -81,8 +82,8 @@ namespace Quasavia.Wfp.Updater
                     try
                     {
                         _log.Write( "Starting service..." );
-                        // Start is called without waiting for the Stopped state, so a service
-                        // still stopping may reject it; that error is logged too.
+                        // Start may still be rejected if the stop above failed or timed out;
+                        // that error is logged too.
                         service_ctl.Start();
 
                         // wait for the service to start or time out after 30 seconds
