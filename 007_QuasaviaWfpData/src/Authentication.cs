@@ -120,7 +120,7 @@ namespace Quasavia.Wfp.Data
         /// Escapes only backslashes and double quotes, backslashes first so the escapes added for
         /// quotes are not doubled. A null value becomes an empty string.
         /// </summary>
-        private static String Escape(String value)
+        public static String Escape(String value)
         {
             if (value == null)
             {

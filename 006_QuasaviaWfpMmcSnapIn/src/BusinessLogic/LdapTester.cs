@@ -104,13 +104,13 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         }
 
         /// <summary>
-        /// The JSON is built by plain string formatting, so values are inserted unescaped. Groups
+        /// The JSON is built by plain string formatting, with backslashes and quotes escaped. Groups
         /// are comma-separated; for example, two groups produce "[{...},{...}]".
         /// </summary>
         string creatSearchJson(string userName, List<LdapMember> groups)
         {
             string json = "{";
-            json += string.Format("\"user\": \"{0}\", ", userName);
+            json += string.Format("\"user\": \"{0}\", ", LdapExeConnection.Escape(userName));
             json += "\"groups\": [";
 
             for (int i = 0; i < groups.Count; ++i)
@@ -123,7 +123,7 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
                 }
 
                 json += "{";
-                json += string.Format("\"dn\": \"{0}\", \"name\": \"{1}\", \"recursive\": {2}, \"sid\": \"{3}\", \"rid\": \"{4}\"", group.dn, group.name, group.recursive ? "true" : "false", group.sid, group.rid);
+                json += string.Format("\"dn\": \"{0}\", \"name\": \"{1}\", \"recursive\": {2}, \"sid\": \"{3}\", \"rid\": \"{4}\"", LdapExeConnection.Escape(group.dn), LdapExeConnection.Escape(group.name), group.recursive ? "true" : "false", LdapExeConnection.Escape(group.sid), LdapExeConnection.Escape(group.rid));
                 json += "}";
             }
             
