@@ -197,8 +197,8 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
                 success = false;
             }
 
-            // The result is always set, but if e.Cancel is true, reading e.Result throws in
-            // RunWorkerCompleted.
+            // The result is always set, but if e.Cancel is true, reading e.Result throws, so
+            // RunWorkerCompleted does not read it for a cancelled run.
             e.Result = new Tuple<bool, List<string>>( success, log );
         }
 
@@ -234,7 +234,8 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         private void _bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // When the 'as' cast fails this becomes null, and page 3 then skips showing the log.
-            _result = e.Result as Tuple<bool, List<string>>;
+            _result = e.Cancelled ? new Tuple<bool, List<string>>( false, new List<string>() )
+                                  : e.Result as Tuple<bool, List<string>>;
             _running = false;
 
             // Moves to page 3 without recording page 2 in history, so Back cannot return to the
