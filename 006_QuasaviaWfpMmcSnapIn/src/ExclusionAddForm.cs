@@ -92,6 +92,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 		{
 			this._txtComment.Text = this._item.comment;
 			this._txtValue.Text = this._item.value;
+			this._btnOk.Enabled = this.VerifyInput();
 			this._chkDecrypt.Checked = this._item.exclude.decrypt;
 			this._chkAuth.Checked = this._item.exclude.auth;
 			this._chkFilter.Checked = this._item.exclude.filter;
