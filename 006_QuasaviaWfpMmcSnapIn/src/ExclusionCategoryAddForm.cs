@@ -86,8 +86,8 @@ namespace Quasavia.Wfp.MmcSnapIn
             _item.exclude.cache = _chkCache.Checked;
             _item.comment = _txtComment.Text;
 
-            // The list view allows multi-select while OK is enabled for any selection, so two or
-            // more selected rows reach this exception.
+            // The list view allows multi-select, but OK is enabled only for a single selected row,
+            // so this exception is reached only when called without a single selection.
             if (_lvCategories.SelectedItems.Count != 1)
             {
                 throw new Exception("Only one category must be selected");
@@ -105,8 +105,8 @@ namespace Quasavia.Wfp.MmcSnapIn
 
         private void UpdateOkButton()
         {
-            // Any selection enables OK, including more than one row.
-            if (_lvCategories.SelectedItems.Count > 0)
+            // Only a selection of exactly one row enables OK.
+            if (_lvCategories.SelectedItems.Count == 1)
             {
                 _btnOk.Enabled = true;
             }
