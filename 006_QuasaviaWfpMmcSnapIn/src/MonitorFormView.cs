@@ -46,6 +46,12 @@ namespace Quasavia.Wfp.MmcSnapIn
             LoadIntoUi();
         }
 
+        protected override void OnShutdown(SyncStatus status)
+        {
+            (ScopeNode as MonitorNode).OnRefreshEntries -= MonitorFormView_OnRefreshEntries;
+            base.OnShutdown(status);
+        }
+
         protected void LoadIntoUi()
         {
             var path = Path.Combine(Paths.EtcDir, "traffic");

@@ -39,6 +39,12 @@ namespace Quasavia.Wfp.MmcSnapIn
             (ScopeNode as MainNode).OnRefreshPolicyList += LoadIntoUi;
         }
 
+        protected override void OnShutdown(SyncStatus status)
+        {
+            (ScopeNode as MainNode).OnRefreshPolicyList -= LoadIntoUi;
+            base.OnShutdown(status);
+        }
+
         private void LoadIntoUi()
         {
             _policies = ConfigFileFactory<List<Policy>>.Load(StoragePaths.PoliciesJson);

@@ -15,6 +15,12 @@ namespace Quasavia.Wfp.MmcSnapIn
             (this.ScopeNode as StatisticsNode).OnRefreshStatistics += new RefreshStatistics(StatisticsHtmlView_OnRefreshStatistics);
         }
 
+        protected override void OnShutdown(SyncStatus status)
+        {
+            (this.ScopeNode as StatisticsNode).OnRefreshStatistics -= new RefreshStatistics(StatisticsHtmlView_OnRefreshStatistics);
+            base.OnShutdown(status);
+        }
+
         protected override void OnShow()
         {
             

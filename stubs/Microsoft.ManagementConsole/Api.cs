@@ -12,6 +12,9 @@ namespace Microsoft.ManagementConsole
     /// <summary>Passed to the snap-in's handlers; the stand-in console runs them synchronously.</summary>
     public class AsyncStatus { }
 
+    /// <summary>Passed to a view's shutdown handler.</summary>
+    public class SyncStatus { }
+
     public abstract class ActionsPaneItem { }
 
     /// <summary>Changes show in the actions pane at once.</summary>
@@ -107,8 +110,10 @@ namespace Microsoft.ManagementConsole
         protected virtual void OnSelectionAction(Action action, AsyncStatus status) { }
         protected virtual void OnAddPropertyPages(PropertyPageCollection propertyPageCollection) { }
         protected virtual void OnShow() { }
+        protected virtual void OnShutdown(SyncStatus status) { }
 
         internal void DoInitialize() { OnInitialize(new AsyncStatus()); OnShow(); }
+        internal void DoShutdown() { OnShutdown(new SyncStatus()); }
         internal void DoAction(Action action) { OnAction(action, new AsyncStatus()); }
         internal void DoSelectionAction(Action action) { OnSelectionAction(action, new AsyncStatus()); }
         internal void AddPropertyPages(PropertyPageCollection pages) { OnAddPropertyPages(pages); }

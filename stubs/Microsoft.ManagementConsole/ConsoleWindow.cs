@@ -29,6 +29,7 @@ namespace Microsoft.ManagementConsole
             _tree.ExpandAll();
             _tree.AfterSelect += (s, e) => Show((ScopeNode)e.Node.Tag);
             Load += (s, e) => _tree.SelectedNode = _tree.Nodes[0];
+            FormClosed += (s, e) => { foreach (View view in _views.Values) view?.DoShutdown(); };
         }
 
         public ScopeNode SelectedNode { get; private set; }
