@@ -224,8 +224,9 @@ namespace Quasavia.Wfp.MmcSnapIn
             bypass.RemoveToken( found );
 
             // put the new value back
-            if ( !bypass.TokenExists( clone.name ) )
-                bypass.tokens.Add( clone );
+            if ( bypass.TokenExists( clone.name ) )
+                return;
+            bypass.tokens.Add( clone );
 
             // save back
             ConfigFileFactory<Bypass>.Save( _pathJson, bypass );

@@ -181,7 +181,36 @@ namespace Quasavia.Wfp.Tests
                     Ui.Get<TextBox>(bf, "_txtValue").Text = "s3cret";
                     Click(bf, "btnOk");
                 },
-                () => Assert.Contains(ConfigFileFactory<Bypass>.Load(Etc("bypass.json")).tokens, t => t.name == "teachers" && t.value == "s3cret"));
+                () =>
+                {
+                    Assert.Contains(ConfigFileFactory<Bypass>.Load(Etc("bypass.json")).tokens, t => t.name == "teachers" && t.value == "s3cret");
+                    Click(_form, "_btnAddNew");
+                },
+                () =>
+                {
+                    BypassTokenForm bf = Ui.Find<BypassTokenForm>();
+                    Ui.Get<TextBox>(bf, "_txtName").Text = "staff";
+                    Ui.Get<TextBox>(bf, "_txtValue").Text = "0ther";
+                    Click(bf, "btnOk");
+                },
+                () =>
+                {
+                    Get<ListView>("_itemList").Items.Cast<ListViewItem>().First(i => (string)i.Tag == "staff").Selected = true;
+                    Click(_form, "_btnEdit");
+                },
+                // renaming a token to a name that another token has leaves both as they were
+                () =>
+                {
+                    BypassTokenForm bf = Ui.Find<BypassTokenForm>();
+                    Ui.Get<TextBox>(bf, "_txtName").Text = "teachers";
+                    Click(bf, "btnOk");
+                },
+                () =>
+                {
+                    var tokens = ConfigFileFactory<Bypass>.Load(Etc("bypass.json")).tokens;
+                    Assert.Contains(tokens, t => t.name == "teachers" && t.value == "s3cret");
+                    Assert.Contains(tokens, t => t.name == "staff" && t.value == "0ther");
+                });
         }
 
         [Fact]
