@@ -23,14 +23,14 @@ namespace Quasavia.Wfp.MmcSnapIn
             InitializeComponent( );
 
             // apply limits
-            _numTotalConnectionsMax.Maximum                     = Decimal.MaxValue;
+            _numTotalConnectionsMax.Maximum                     = Int32.MaxValue;
             // NumericUpDown defaults to a 0..100 range and the designer sets none, so without this
             // LoadLimits would throw on any stored value above 100. Minimum stays 0, so a negative
             // stored value still throws.
-            _numSingleConnectionsMax.Maximum                    = Decimal.MaxValue;
-            _numSingleConnectionsPerSec.Maximum                 = Decimal.MaxValue;
-            _numSingleBandwidthPerSec.Maximum                   = Decimal.MaxValue;
-            _numSingleBandwidthCapAfter.Maximum                 = Decimal.MaxValue;
+            _numSingleConnectionsMax.Maximum                    = Int32.MaxValue;
+            _numSingleConnectionsPerSec.Maximum                 = Int32.MaxValue;
+            _numSingleBandwidthPerSec.Maximum                   = Int32.MaxValue;
+            _numSingleBandwidthCapAfter.Maximum                 = Int32.MaxValue;
         }
         /////////////////////////////////////////////////////////////////////////////
         // interface implementation
@@ -64,7 +64,7 @@ namespace Quasavia.Wfp.MmcSnapIn
                 // load network.json back
                 Network network                                 = ConfigFileFactory<Network>.Load( _pathJson );
                 // The explicit decimal-to-int cast throws OverflowException above 2147483647,
-                // which the raised Maximum lets the user enter.
+                // so each control's Maximum is kept at Int32.MaxValue.
                 network.client.total_connections_max            = ( int ) _numTotalConnectionsMax.Value;
                 network.client.single_connections_max           = ( int ) _numSingleConnectionsMax.Value;
                 network.client.single_connections_per_sec       = ( int ) _numSingleConnectionsPerSec.Value;
