@@ -33,6 +33,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             var old = ConfigFileFactory<Network>.Load(_pathJson).origin;
 
             _parallelN.Value = old.parallel_n;
+            _parallelN.Maximum = 8;
             _chkKeepAlive.Checked = old.keep_alive;
             // Filling the controls raises their change handlers, so the flag is cleared after
             // them.
