@@ -129,9 +129,12 @@ namespace Quasavia.Wfp.Data
             string name = String.Format("{0}-{1}.zip", config.timestamp, config.version);
             string path = Path.Combine(Paths.ClusterDir, name);
 
+            string staging_folder = null;
+            string temp_path = null;
+
             try
             {
-                string staging_folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                staging_folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(staging_folder);
 
                 // Every entry must exist under EtcDir, because GetAttributes throws on a missing
@@ -190,7 +193,7 @@ namespace Quasavia.Wfp.Data
 
                 // The zip is built under a ".temp" name and moved into place, so a reader never
                 // sees a half-written archive at the final name.
-                string temp_path = path + ".temp";
+                temp_path = path + ".temp";
 
                 var outputZip = new FastZip();
                 outputZip.CreateZip(temp_path, staging_folder, true, "");
@@ -209,7 +212,27 @@ namespace Quasavia.Wfp.Data
             }
             catch (System.Exception)
             {
-                // When an error happens the staging folder and any ".temp" file are left behind.
+                // When an error happens the staging folder and any ".temp" file are removed.
+                try
+                {
+                    if (staging_folder != null && Directory.Exists(staging_folder))
+                    {
+                        Directory.Delete(staging_folder, true);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+                try
+                {
+                    if (temp_path != null && File.Exists(temp_path))
+                    {
+                        File.Delete(temp_path);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
                 return false;
             }
             return true;

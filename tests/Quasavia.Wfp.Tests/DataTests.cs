@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Quasavia.Wfp.Data;
@@ -31,6 +32,19 @@ namespace Quasavia.Wfp.Tests
             var expected = Convert.ToBase64String(new Rfc2898DeriveBytes("b", Encoding.ASCII.GetBytes("a:b====="), 1000).GetBytes(64));
             Assert.Equal(expected, UserLocal.EncodePassword("a", "b"));
             Assert.NotEqual(UserLocal.EncodePassword("a", "b"), UserLocal.EncodePassword("c", "b"));
+        }
+
+        [Fact]
+        public void ClusterCopyWithASettingsFileMissingFailsAndLeavesNoStagingCopy()
+        {
+            Func<string[]> staged = () => Directory.GetDirectories(Path.GetTempPath()).Where(d => File.Exists(Path.Combine(d, "adblock.json"))).ToArray();
+            string[] before = staged();
+            using (new KeptEtcFiles("license.pem"))
+            {
+                File.Delete(Path.Combine(DataRoot.Etc, "license.pem"));
+                Assert.False(ConfigFactory.SaveCopyForClusterSync(ConfigFactory.Load(Paths.ConfigJson)));
+            }
+            Assert.Equal(before, staged());
         }
     }
 }
