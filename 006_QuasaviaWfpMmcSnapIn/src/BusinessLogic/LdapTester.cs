@@ -107,7 +107,7 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         /// The JSON is built by plain string formatting, with backslashes and quotes escaped. Groups
         /// are comma-separated; for example, two groups produce "[{...},{...}]".
         /// </summary>
-        string creatSearchJson(string userName, List<LdapMember> groups)
+        string createSearchJson(string userName, List<LdapMember> groups)
         {
             string json = "{";
             json += string.Format("\"user\": \"{0}\", ", LdapExeConnection.Escape(userName));
@@ -160,7 +160,7 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
                 }
 
                 connection_file = createConnectionJson(ad);
-                search_file = creatSearchJson(userName, groups);
+                search_file = createSearchJson(userName, groups);
 
                 string exe = Path.Combine(Paths.BinDir, "ldap.exe");
 
