@@ -94,7 +94,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             _txtStrings.Text = String.Join(", ", collector.Ignore.Strings);
 
             // errors handling
-            _chkAbortedTransactions.Checked = collector.Ignore.Errors.AbortedTrasactions;
+            _chkAbortedTransactions.Checked = collector.Ignore.Errors.AbortedTransactions;
             _chkInvalidRequests.Checked = collector.Ignore.Errors.InvalidRequests;
 
 
@@ -178,7 +178,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             collector.Ignore.Strings = TextToList(_txtStrings.Text);
 
             // errors handling
-            collector.Ignore.Errors.AbortedTrasactions = _chkAbortedTransactions.Checked;
+            collector.Ignore.Errors.AbortedTransactions = _chkAbortedTransactions.Checked;
             collector.Ignore.Errors.InvalidRequests = _chkInvalidRequests.Checked;
 
             // rt page

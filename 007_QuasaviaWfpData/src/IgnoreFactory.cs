@@ -13,7 +13,7 @@ namespace Quasavia.Wfp.Data
         /// Whether to ignore aborted transactions.
         /// </summary>
         [JsonProperty(PropertyName = "aborted_trasactions")]
-        public bool AbortedTrasactions { get; set; }
+        public bool AbortedTransactions { get; set; }
 
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Quasavia.Wfp.Data
         {
             // The JSON key spelling "aborted_trasactions" must stay exactly as it is to match
             // existing files.
-            AbortedTrasactions = true;
+            AbortedTransactions = true;
             InvalidRequests = true;
         }
     }
