@@ -141,7 +141,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 			this._item.enable = true;
 		}
 		
-		private void _lvCategories_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void _lvApps_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			this.UpdateOkButton();
 		}
@@ -280,7 +280,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 			this._lvApps.TabIndex = 44;
 			this._lvApps.UseCompatibleStateImageBehavior = false;
 			this._lvApps.View = System.Windows.Forms.View.Details;
-			this._lvApps.SelectedIndexChanged += new System.EventHandler(this._lvCategories_SelectedIndexChanged);
+			this._lvApps.SelectedIndexChanged += new System.EventHandler(this._lvApps_SelectedIndexChanged);
 			// 
 			// label2
 			// 

@@ -49,7 +49,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             _txtName.Name = "_txtName";
             _txtName.Size = new System.Drawing.Size(225, 20);
             _txtName.TabIndex = 36;
-            _txtName.TextChanged += _txtValue_TextChanged;
+            _txtName.TextChanged += _txtName_TextChanged;
             // 
             // button2
             // 

@@ -65,7 +65,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             // the change handlers that set it.
             _dirty = false;
         }
-        private void _txtValue_TextChanged(object sender, EventArgs e)
+        private void _txtName_TextChanged(object sender, EventArgs e)
         {
             _dirty = true;
         }

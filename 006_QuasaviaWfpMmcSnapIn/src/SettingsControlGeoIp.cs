@@ -48,7 +48,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 
         #endregion
 
-        private void linkYt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkGeoIpAdminGuide_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // If the browser cannot be started, the error is ignored and the page stays usable.
             try

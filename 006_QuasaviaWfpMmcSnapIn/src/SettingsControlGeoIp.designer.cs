@@ -77,7 +77,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             this.linkGeoIpAdminGuide.TabStop = true;
             this.linkGeoIpAdminGuide.Text = resources.GetString("linkGeoIpAdminGuide.Text");
             this.linkGeoIpAdminGuide.UseCompatibleTextRendering = true;
-            this.linkGeoIpAdminGuide.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkYt_LinkClicked);
+            this.linkGeoIpAdminGuide.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkGeoIpAdminGuide_LinkClicked);
             // 
             // _lnkUrl
             // 

@@ -120,7 +120,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             this.linkGsb.TabStop = true;
             this.linkGsb.Text = resources.GetString("linkGsb.Text");
             this.linkGsb.UseCompatibleTextRendering = true;
-            this.linkGsb.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkGcb_LinkClicked);
+            this.linkGsb.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkGsb_LinkClicked);
             // 
             // linkKey
             // 

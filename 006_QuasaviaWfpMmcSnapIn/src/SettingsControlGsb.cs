@@ -172,7 +172,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             }
         }
 
-        private void linkGcb_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkGsb_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
