@@ -70,8 +70,8 @@ namespace WebMonitor.Console.Models
         public object GetUsersTotal(string show)
         {
             // dayly/2023-09-22/domains/speed.hetzner.de/users.json
-            string json = Path.Combine(_storageDir, "users.json");
-            string text = File.ReadAllText(json);
+            string jsonPath = Path.Combine(_storageDir, "users.json");
+            string text = File.ReadAllText(jsonPath);
             Dictionary<string, Int64> deserialized = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, Int64>>(text);
             return deserialized;
         }

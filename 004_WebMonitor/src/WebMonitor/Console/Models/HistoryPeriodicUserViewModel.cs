@@ -108,8 +108,7 @@ namespace WebMonitor.Console.Models
                     jsonFile = Path.Combine(_storageDir, "domains_all.json");
                     break;
             }
-            string json = jsonFile;
-            string text = File.ReadAllText(json);
+            string text = File.ReadAllText(jsonFile);
             // The JSON must be a flat object of integer values; any other value kind makes
             // Deserialize throw JsonException.
             Dictionary<string, Int64> deserialized = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, Int64>>(text);

@@ -50,10 +50,10 @@ namespace WebMonitor.Console.Models
                 using (var reader = new StreamReader(csv))
                 using (var csvReader = new CsvReader(reader, new CsvHelper.Configuration.CsvConfiguration(CultureInfo.InvariantCulture) { HasHeaderRecord = true }))
                 {
-                    var nonIpRows = csvReader.GetRecords<dynamic>();
+                    var userRows = csvReader.GetRecords<dynamic>();
                     // Rows are copied into a list so the reader can be closed before the view
                     // enumerates them.
-                    return nonIpRows.ToList();
+                    return userRows.ToList();
                 }
             }
         }
@@ -62,8 +62,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string json = Path.Combine(_storageDir, "users", "items.json");
-                string text = File.ReadAllText(json);
+                string jsonPath = Path.Combine(_storageDir, "users", "items.json");
+                string text = File.ReadAllText(jsonPath);
                 // Totals map column names to 64-bit counts so byte sums do not overflow.
                 Dictionary<string, Int64> deserialized = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, Int64>>(text);
                 return deserialized;
@@ -88,8 +88,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string json = Path.Combine(_storageDir, "domains", "items.json");
-                string text = File.ReadAllText(json);
+                string jsonPath = Path.Combine(_storageDir, "domains", "items.json");
+                string text = File.ReadAllText(jsonPath);
                 Dictionary<string, Int64> deserialized = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, Int64>>(text);
                 return deserialized;
             }

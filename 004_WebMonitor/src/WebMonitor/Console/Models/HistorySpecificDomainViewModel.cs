@@ -54,12 +54,11 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                // The variable is named csv but holds a JSON path; each table has a matching
-                // .total.json read by the next property.
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_request_url.table.json");
+                // Each table has a matching .total.json read by the next property.
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_request_url.table.json");
                 // Deserialize returns null for a file containing the literal null, which views
                 // would then enumerate.
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -67,8 +66,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_request_url.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_request_url.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -77,8 +76,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_request_size.table.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_request_size.table.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -86,8 +85,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_request_size.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_request_size.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -96,8 +95,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_response_size.table.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_response_size.table.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -105,8 +104,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_by_response_size.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_by_response_size.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -114,8 +113,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_blocked.table.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_blocked.table.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -123,8 +122,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_blocked.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_blocked.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -133,8 +132,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_offensive.table.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_offensive.table.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -142,8 +141,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_offensive.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_offensive.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -151,8 +150,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_excluded.table.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_excluded.table.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<UserValue>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -160,8 +159,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "users", "top_users_excluded.total.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "users", "top_users_excluded.total.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<UserValue>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -172,8 +171,8 @@ namespace WebMonitor.Console.Models
             {
                 // Time-of-day files sit directly in the domain folder, not under users like the
                 // tables above.
-                string csv = Path.Combine(_storageDir, "time_of_day_by_request_size.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "time_of_day_by_request_size.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -182,8 +181,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "time_of_day_by_request_url.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "time_of_day_by_request_url.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
@@ -192,8 +191,8 @@ namespace WebMonitor.Console.Models
         {
             get
             {
-                string csv = Path.Combine(_storageDir, "time_of_day_by_response_size.json");
-                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(csv));
+                string jsonPath = Path.Combine(_storageDir, "time_of_day_by_response_size.json");
+                var deserialized = System.Text.Json.JsonSerializer.Deserialize<List<TimeOfDay>>(File.ReadAllText(jsonPath));
                 return deserialized;
             }
         }
