@@ -11,12 +11,12 @@ namespace Quasavia.Wfp.Syncer
         public static Logger Instance()
         {
             // Deleting the previous file gives each looper thread run a fresh log.
-            string text = Path.Combine(Paths.LogDir, "syncd.log");
-            if (File.Exists(text))
+            string logFile = Path.Combine(Paths.LogDir, "syncd.log");
+            if (File.Exists(logFile))
             {
-                File.Delete(text);
+                File.Delete(logFile);
             }
-            return new Logger(text);
+            return new Logger(logFile);
         }
     }
 }

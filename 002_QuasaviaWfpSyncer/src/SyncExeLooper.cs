@@ -69,7 +69,7 @@ namespace Quasavia.Wfp.Syncer
         {
             Logger logger = LoggerFactory.Instance();
 
-            SyncExe serverExe = new SyncExe(logger);
+            SyncExe syncExe = new SyncExe(logger);
             while (true)
             {
                 // Waits up to 15 seconds; a signal stops the helper, a timeout falls through to
@@ -77,16 +77,16 @@ namespace Quasavia.Wfp.Syncer
                 if (shallStop.WaitOne(15000))
                 {
                     logger.Write("Parent told us to stop, calling the SyncExe.Stop function...");
-                    serverExe.Stop();
+                    syncExe.Stop();
                     logger.Write("SyncExe.Stop function completed, thread proc run is complete");
                     break;
                 }
-                if (!serverExe.IsRunning)
+                if (!syncExe.IsRunning)
                 {
                     logger.Write("SyncExe is not running any more, restarting it...");
                     // The exited instance is replaced; a failing start throws and ends the loop
                     // through the outer handler.
-                    serverExe = new SyncExe(logger);
+                    syncExe = new SyncExe(logger);
                 }
             }
         }
