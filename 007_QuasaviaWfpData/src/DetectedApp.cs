@@ -36,11 +36,11 @@ namespace Quasavia.Wfp.Data
                 List<DetectedApp> catsApps = ConfigFileFactory<List<DetectedApp>>.Load(s);
 
                 // GetParent(...).Name gives only the last folder segment, not a full path.
-                string folderPath = System.IO.Directory.GetParent(s).Name;
+                string folderName = System.IO.Directory.GetParent(s).Name;
 
                 foreach(DetectedApp app in catsApps)
                 {
-                    app.list_id = folderPath;
+                    app.list_id = folderName;
                     apps.Add(app);
                 }
             }

@@ -324,9 +324,9 @@ namespace Quasavia.Wfp.Data
         /// <summary>
         /// Ids not listed here map to "Unknown" rather than throwing.
         /// </summary>
-        public static string FilterIdToHumanString(string categoryId)
+        public static string FilterIdToHumanString(string filterId)
         {
-            switch(categoryId)
+            switch(filterId)
             {
                 case "filter_ads": return "adblock";
                 case "filter_adv": return "advanced acls";
