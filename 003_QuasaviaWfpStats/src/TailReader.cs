@@ -5,7 +5,7 @@ namespace Quasavia.Wfp.Stats
     /// <summary>
     /// Class to read one log file sequentially
     /// </summary>
-    public class TailReader : Reader1
+    public class TailReader : LogFileReader
     {
         //
         // Ctor

@@ -7,7 +7,7 @@ namespace Quasavia.Wfp.Stats
     /// <summary>
     /// Class to read one log file sequentially
     /// </summary>
-    public class Reader1 : IDisposable
+    public class LogFileReader : IDisposable
     {
         //
         // Privates
@@ -25,7 +25,7 @@ namespace Quasavia.Wfp.Stats
         //
         // Ctor
         //
-        public Reader1(string file)
+        public LogFileReader(string file)
         {
             // FileShare.ReadWrite lets the log be read while the proxy still has it open for
             // writing.
