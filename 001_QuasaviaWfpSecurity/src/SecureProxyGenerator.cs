@@ -45,7 +45,7 @@ namespace Quasavia.Wfp.Security
             BigInteger issuerSerialNumber = ca.Cert.SerialNumber;
 
 
-            X509Name issuerDN = new X509Name(issuerDn);
+            X509Name issuerName = new X509Name(issuerDn);
 
             ISignatureFactory signatureFactory =
                 new Asn1SignatureFactory("SHA256WithRSA", issuerKeyPair.Private, random);
@@ -56,7 +56,7 @@ namespace Quasavia.Wfp.Security
 
             // for disambiguation
             certGenerator.SetSerialNumber(serialNumber);
-            certGenerator.SetIssuerDN(issuerDN);
+            certGenerator.SetIssuerDN(issuerName);
 
             certGenerator.SetSubjectDN(Utils.SubjectName(info));
 
@@ -72,7 +72,7 @@ namespace Quasavia.Wfp.Security
             AuthorityKeyIdentifier authorityKeyIdentifier =
                 new AuthorityKeyIdentifier(
                     SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(issuerKeyPair.Public),
-                    new GeneralNames(new GeneralName(issuerDN)),
+                    new GeneralNames(new GeneralName(issuerName)),
                     issuerSerialNumber);
 
             certGenerator.AddExtension(
@@ -92,12 +92,12 @@ namespace Quasavia.Wfp.Security
 
 
             Org.BouncyCastle.Asn1.Asn1Encodable[] dnsAlternateNames =
-            info.AlternativeDnsNames.Select(name => new GeneralName(GeneralName.DnsName, name as string)).ToArray();
+            info.AlternativeDnsNames.Select(name => new GeneralName(GeneralName.DnsName, name)).ToArray();
 
             // GeneralName parses IP text into octets. The scope suffix was removed in IpInfo
             // because it would not parse.
             Org.BouncyCastle.Asn1.Asn1Encodable[] ipAlternateNames =
-            info.AlternativeIpAddresses.Select(name => new GeneralName(GeneralName.IPAddress, name as string)).ToArray();
+            info.AlternativeIpAddresses.Select(name => new GeneralName(GeneralName.IPAddress, name)).ToArray();
 
 
             // combine both arrays into a third
