@@ -35,16 +35,16 @@ namespace Quasavia.Wfp.MmcSnapIn
 
             switch (authentication.mode)
             {
-                case 1:
+                case Authentication.AuthBasic:
                     _radioLocalUsers.Checked = true;
                     break;
-                case 2:
+                case Authentication.AuthLabels:
                     _radioLabelling.Checked = true;
                     break;
-                case 3:
+                case Authentication.AuthNegotiate:
                     _radioNegotiate.Checked = true;
                     break;
-                case 4:
+                case Authentication.AuthCertificates:
                     _radioCertificates.Checked = true;
                     break;
                 // Any mode outside 1 to 4 is shown as no authentication. It is written back as 0
@@ -71,15 +71,15 @@ namespace Quasavia.Wfp.MmcSnapIn
 
                 // apply settings from the UI
                 if (_radioLocalUsers.Checked)
-                    authentication.mode = 1;
+                    authentication.mode = Authentication.AuthBasic;
                 else if (_radioLabelling.Checked)
-                    authentication.mode = 2;
+                    authentication.mode = Authentication.AuthLabels;
                 else if (_radioNegotiate.Checked)
-                    authentication.mode = 3;
+                    authentication.mode = Authentication.AuthNegotiate;
                 else if (_radioCertificates.Checked)
-                    authentication.mode = 4;
+                    authentication.mode = Authentication.AuthCertificates;
                 else
-                    authentication.mode = 0;
+                    authentication.mode = Authentication.AuthNone;
 
                 // save in json
                 ConfigFileFactory<Authentication>.Save(_pathJson, authentication);

@@ -29,15 +29,15 @@ namespace Quasavia.Wfp.MmcSnapIn
             // load.
             switch (settings.mode)
             {
-                case 0:
+                case Av.ModeNone:
                     _radioModeNone.Checked = true;
                     break;
 
-                case 1:
+                case Av.ModeTargeted:
                     _radioModeTargeted.Checked = true;
                     break;
 
-                case 2:
+                case Av.ModeComplete:
                     _radioModeComplete.Checked = true;
                     break;
 
@@ -71,20 +71,20 @@ namespace Quasavia.Wfp.MmcSnapIn
             Av settings = AvFactory.Load(_pathJson);
             if (_radioModeNone.Checked)
             {
-                settings.mode = 0;
+                settings.mode = Av.ModeNone;
             }
             else if (_radioModeTargeted.Checked)
             {
-                settings.mode = 1;
+                settings.mode = Av.ModeTargeted;
             }
             else if (_radioModeComplete.Checked)
             {
-                settings.mode = 2;
+                settings.mode = Av.ModeComplete;
             }
             else
             {
                 // If no radio button is checked, the mode falls back to none.
-                settings.mode = 0;
+                settings.mode = Av.ModeNone;
             }
 
             settings.maxsize = (int) _numMaxSize.Value;
