@@ -55,51 +55,51 @@ namespace Quasavia.Wfp.MmcSnapIn
         public MainNode()
         {
             DisplayName = "Web Filtering Proxy";
-            ImageIndex = 9;
-            SelectedImageIndex = 9;
+            ImageIndex = IconIndexes.Root;
+            SelectedImageIndex = IconIndexes.Root;
             EnabledStandardVerbs = StandardVerbs.Refresh;
 
             // https://msdn.microsoft.com/en-us/library/ms692118(v=vs.85).aspx
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Apply All Changes and Restart Service", "Save all configuration changes and restart web proxy service.", 12, ActionTags.SaveAndRestart));
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Reload Filtering Policies Only", "Apply the web filtering changes only. Warning: global proxy settings are not applied.", 11, ActionTags.SaveAndReload));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Apply All Changes and Restart Service", "Save all configuration changes and restart web proxy service.", IconIndexes.SaveAndRestart, ActionTags.SaveAndRestart));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Reload Filtering Policies Only", "Apply the web filtering changes only. Warning: global proxy settings are not applied.", IconIndexes.SaveAndReload, ActionTags.SaveAndReload));
             ActionsPaneItems.Add(new ActionSeparator());
 
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Proxy Settings...", "Launches the proxy settings user interface.", 13, ActionTags.ProxySettings));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Proxy Settings...", "Launches the proxy settings user interface.", IconIndexes.ProxySettings, ActionTags.ProxySettings));
 
             ActionsPaneItems.Add(new ActionSeparator());
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Local Users Manager...", "Launches the local users management interface.", 20, ActionTags.LocalUsers));
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("IP Labeling Manager...", "Launches the IP address labeling management interface.", 19, ActionTags.IpLabels));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Local Users Manager...", "Launches the local users management interface.", IconIndexes.LocalUsers, ActionTags.LocalUsers));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("IP Labeling Manager...", "Launches the IP address labeling management interface.", IconIndexes.IpLabels, ActionTags.IpLabels));
 
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Domain Recategorizer...", "Launches the Domain Re-Categorization management interface.", 21, ActionTags.DomainRecategorization));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("Domain Recategorizer...", "Launches the Domain Re-Categorization management interface.", IconIndexes.DomainRecategorization, ActionTags.DomainRecategorization));
 
-            ActionGroup globalExclusionsActionGroup = new ActionGroup("Global Exclusions", "Link to global exclusions settings.", 16);
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Names...", "Launches the exclusion by domain name management interface.", 16, ActionTags.GlobalExclusionsByDomainName));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain IPs...", "Launches the exclusion by domain IP management interface.", 16, ActionTags.GlobalExclusionsByDomainIp));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Ranges...", "Launches the exclusion by domain range management interface.", 16, ActionTags.GlobalExclusionsByDomainRange));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Subnets...", "Launches the exclusion by domain subnets management interface.", 16, ActionTags.GlobalExclusionsByDomainSubnet));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Categories...", "Launches the exclusion by domain categories management interface.", 16, ActionTags.GlobalExclusionsByCategory));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Request URLs...", "Launches the exclusion by request URLs management interface.", 16, ActionTags.GlobalExclusionsByRequestUrl));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Content Types...", "Launches the exclusion by response content types management interface.", 16, ActionTags.GlobalExclusionsByContentType));
-            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Detected Apps...", "Launches the exclusion by detected apps management interface.", 16, ActionTags.GlobalExclusionsByDetectedApp));
+            ActionGroup globalExclusionsActionGroup = new ActionGroup("Global Exclusions", "Link to global exclusions settings.", IconIndexes.GlobalExclusions);
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Names...", "Launches the exclusion by domain name management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByDomainName));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain IPs...", "Launches the exclusion by domain IP management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByDomainIp));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Ranges...", "Launches the exclusion by domain range management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByDomainRange));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Subnets...", "Launches the exclusion by domain subnets management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByDomainSubnet));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Domain Categories...", "Launches the exclusion by domain categories management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByCategory));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Request URLs...", "Launches the exclusion by request URLs management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByRequestUrl));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Content Types...", "Launches the exclusion by response content types management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByContentType));
+            globalExclusionsActionGroup.Items.Add(new Microsoft.ManagementConsole.Action("Detected Apps...", "Launches the exclusion by detected apps management interface.", IconIndexes.GlobalExclusions, ActionTags.GlobalExclusionsByDetectedApp));
 
             ActionsPaneItems.Add(globalExclusionsActionGroup);
 
             ActionsPaneItems.Add(new ActionSeparator());
 
-            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("New Policy", "Adds a new filtering policy.", 18, ActionTags.PoliciesAddNew));
+            ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action("New Policy", "Adds a new filtering policy.", IconIndexes.PoliciesAddNew, ActionTags.PoliciesAddNew));
 
 
             ActionsPaneItems.Add(new ActionSeparator());
 
-            ActionGroup actionGroupConfigGuides = new ActionGroup("Configuration Guides", "Link to various configuration tutorials.", 4);
+            ActionGroup actionGroupConfigGuides = new ActionGroup("Configuration Guides", "Link to various configuration tutorials.", IconIndexes.ConfigurationGuides);
             actionGroupConfigGuides.Items.Add(new Microsoft.ManagementConsole.Action("How to Enable HTTPS Decryption", "Describes how to enable HTTPS decryption.", 18, ActionTags.HowToEnableHttpsDecryption));
             ActionsPaneItems.Add(actionGroupConfigGuides);
 
             ActionGroup actionGroupAdvanced = new ActionGroup("Advanced Tools", "Link to advanced settings.", 3);
-            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("Upgrade Wizard...", "Launches the Upgrade Wizard.", 3, ActionTags.UpgradeManager));
-            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("Cluster Manager...", "Launches the Cluster Manager.", 1, ActionTags.ClusterManager));
+            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("Upgrade Wizard...", "Launches the Upgrade Wizard.", IconIndexes.UpgradeManager, ActionTags.UpgradeManager));
+            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("Cluster Manager...", "Launches the Cluster Manager.", IconIndexes.ClusterManager, ActionTags.ClusterManager));
             actionGroupAdvanced.Items.Add(new ActionSeparator());
-            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("App Health Check", "Launches the application health check tool.", 4, ActionTags.HealthCheck));
+            actionGroupAdvanced.Items.Add(new Microsoft.ManagementConsole.Action("App Health Check", "Launches the application health check tool.", IconIndexes.HealthCheck, ActionTags.HealthCheck));
             ActionsPaneItems.Add(actionGroupAdvanced);
 
             // create the form view description for the policies

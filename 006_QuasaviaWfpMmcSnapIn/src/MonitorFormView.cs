@@ -37,7 +37,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             ActionsPaneItems.Add(new Microsoft.ManagementConsole.Action(
                 /* label */ "Open Traffic Monitor",
                 /* description */ "Shows the traffic monitor in the browser",
-                /* image index */ 10,
+                /* image index */ IconIndexes.Monitoring,
                 /* action tag */ ActionTags.TrafficMonitor));
         }
 

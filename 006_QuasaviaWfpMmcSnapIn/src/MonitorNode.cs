@@ -11,8 +11,8 @@ namespace Quasavia.Wfp.MmcSnapIn
         public MonitorNode()
         {
             DisplayName = "Monitoring"; 
-            SelectedImageIndex = 10;
-            ImageIndex = 10;
+            SelectedImageIndex = IconIndexes.Monitoring;
+            ImageIndex = IconIndexes.Monitoring;
 
             EnabledStandardVerbs = StandardVerbs.Refresh | StandardVerbs.Properties;
 
