@@ -99,9 +99,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 
         public PolicyAdvancedPropertyPage(PoliciesFormListViewItem policyItem)
         {
-            Policy theOne = policyItem.Tag as Policy;
-
-            _policy = theOne;
+            _policy = policyItem.Tag as Policy;
             _item = policyItem;
 
             _control = new PolicyAdvancedControl(this);

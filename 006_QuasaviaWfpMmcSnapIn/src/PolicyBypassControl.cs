@@ -152,9 +152,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 
         public PolicyBypassPropertyPage(PoliciesFormListViewItem policyItem)
         {
-            Policy theOne = policyItem.Tag as Policy;
-
-            _policy = theOne;
+            _policy = policyItem.Tag as Policy;
             _item = policyItem;
 
             _control = new PolicyBypassControl(this);

@@ -13,9 +13,7 @@ namespace Quasavia.Wfp.MmcSnapIn
 
         public PolicyDecryptionPropertyPage(PoliciesFormListViewItem policyItem)
         {
-            Policy theOne = policyItem.Tag as Policy;
-
-            _policy = theOne;
+            _policy = policyItem.Tag as Policy;
             _item = policyItem;
 
             _control = new PolicyDecryptionControl(this);

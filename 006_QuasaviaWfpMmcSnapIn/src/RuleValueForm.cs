@@ -130,7 +130,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             Tuple<bool, string> result = ValueComment.IsValid(FromRuleType(_ctype), val);
             // On failure, Item2 carries the reason, which is shown to the user while the dialog
             // stays open.
-            if (Convert.ToBoolean(result.Item1) == false)
+            if (!result.Item1)
             {
                 MessageBox.Show("Error verifying the value: " + result.Item2 + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _txtValue.Focus();
