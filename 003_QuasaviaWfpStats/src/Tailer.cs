@@ -39,8 +39,7 @@ namespace Quasavia.Wfp.Stats
             {
                 // A new TailReader starts mid-file, so the first line is usually incomplete and
                 // gets skipped by the brace check.
-                List<WfpEntry> _entries = ReadEntries(files[0], _tailOffset);
-                entries.AddRange(_entries);
+                entries.AddRange(ReadEntries(files[0], _tailOffset));
             }
 
             //

@@ -99,8 +99,7 @@ namespace Quasavia.Wfp.Data
                 // removed, so the line count matches the template.
                 if (oldline.Contains("{{LogFile}}"))
                 {
-                    string newline = "";
-                    new_contents.Add(newline);
+                    new_contents.Add("");
                 }
                 else 
                 {

@@ -150,7 +150,6 @@ public class HistoryViewModel
         Years = new StorageDir(Installation.StatsDir).Enumerate();
         StatisticsPresent = Years.Count > 0;
 
-        var total = "";
-        StatisticsAsHtml = total;
+        StatisticsAsHtml = "";
     }
 }
