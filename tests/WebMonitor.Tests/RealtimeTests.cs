@@ -132,7 +132,7 @@ public class RealtimeTests
         csv.Append("2026-01-01T10:00:01,1,Default,,10.0.0.1,alice,GET,b.example,\"http://b.example/?q=1,2\",200,OK,1,100,forward,1\n");
         csv.Append("2026-01-01T10:00:02,2,Default,,10.0.0.2,bob,GET,a.example,http://a.example/y,403,Forbidden,1,200,block,1\n");
         csv.Append("2026-01-01T10:00:04,1,Default,,10.0.0.1,alice,GET,c.example,http://c.example/z,200,OK,1,50,forward,1\n");
-        string dir = Path.Combine(Installation.StatsDir, "t11-list");
+        string dir = Path.Combine(Installation.StatsDir, "activity-list-test");
         Directory.CreateDirectory(dir);
         using (var gzip = new GZipStream(File.Create(Path.Combine(dir, "data.csv.gz")), CompressionLevel.Fastest))
             gzip.Write(Encoding.UTF8.GetBytes(csv.ToString()));
@@ -140,7 +140,7 @@ public class RealtimeTests
         using var factory = new WebApplicationFactory<Program>();
         var client = factory.CreateClient();
         JsonElement List(string query) =>
-            JsonDocument.Parse(client.GetStringAsync("/history/specific/t11-list/activity/list/" + query).Result).RootElement;
+            JsonDocument.Parse(client.GetStringAsync("/history/specific/activity-list-test/activity/list/" + query).Result).RootElement;
         string[] Urls(JsonElement page) => page.GetProperty("rows").EnumerateArray().Select(r => r.GetProperty("request_url").GetString()).ToArray();
 
         var page = List("?user=alice&sort=-response_size&per_page=2");

@@ -8,7 +8,7 @@ namespace WebMonitor.Tests;
 /// <summary>The history pages, one test a controller, on report files written here.</summary>
 public class ViewsTests : IClassFixture<WebApplicationFactory<WebMonitor.Console.Program>>
 {
-    const string Day = "t10-day", Month = "2097-05", Year = "2097";
+    const string Day = "views-test-day", Month = "2097-05", Year = "2097";
     static readonly string[] Kinds = { "by_request_url", "by_request_size", "by_response_size", "blocked", "offensive", "excluded" };
     const string Summary = "{\"request_url\":4321,\"verdict_forward\":4000,\"verdict_block\":321,\"verdict_bypass\":12,\"offensive\":7,\"response_size\":52428800,\"request_size\":1048576,\"domain\":33,\"user_id\":3,\"policy\":2}";
     const string Graph = "[{\"epoch\":1700000000000,\"request_url\":55,\"verdict_block\":6,\"response_size\":2097152,\"request_size\":1048576}]";
@@ -179,7 +179,7 @@ public class ViewsTests : IClassFixture<WebApplicationFactory<WebMonitor.Console
     }
 
     [Theory]
-    [InlineData("/history/specific/t10-none/users/", "Interval report folder")]
+    [InlineData("/history/specific/views-test-none/users/", "Interval report folder")]
     [InlineData("/history/specific/" + Day + "/domain/none.example/users/", "Report folder")]
     [InlineData("/history/specific/" + Day + "/user/nobody/files/", "Report folder")]
     [InlineData("/history/periodic/2096-01/domains/", "Interval report folder")]

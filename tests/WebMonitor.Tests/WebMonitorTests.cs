@@ -14,7 +14,7 @@ namespace WebMonitor.Tests;
 /// <summary>The pages whose views exist, through the real Program and Startup, on report files written here.</summary>
 public class WebMonitorTests : IClassFixture<WebApplicationFactory<Program>>
 {
-    const string Day = "t9-daily";
+    const string Day = "monitor-test-daily";
     readonly HttpClient _client;
 
     public WebMonitorTests(WebApplicationFactory<Program> factory)
@@ -140,8 +140,8 @@ public class WebMonitorTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public void Missing_interval_answers_with_the_models_error()
     {
-        string body = Get("/history/specific/t9-missing/summary/", HttpStatusCode.InternalServerError);
-        Assert.Contains("t9-missing", body);
+        string body = Get("/history/specific/monitor-test-missing/summary/", HttpStatusCode.InternalServerError);
+        Assert.Contains("monitor-test-missing", body);
         Assert.Contains("does not exist", body);
     }
 }
