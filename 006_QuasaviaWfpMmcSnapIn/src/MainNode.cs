@@ -235,8 +235,8 @@ namespace Quasavia.Wfp.MmcSnapIn
 
                 case ActionTags.DomainRecategorization:
                     {
-                        DomainRecategorizerForm dox = new DomainRecategorizerForm();
-                        dox.ShowDialog();
+                        DomainRecategorizerForm form = new DomainRecategorizerForm();
+                        form.ShowDialog();
                     }
                     break;
 

@@ -22,7 +22,7 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         /// </summary>
         public Tuple<bool, string> TestConnection(AuthenticationActiveDirectory ad)
         {
-            _output1 = "";
+            _connectionOutput = "";
             string connection_file = ""; 
 
             try
@@ -61,11 +61,11 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
                     }
                 } 
 
-                return new Tuple<bool, string>(true, _output1);
+                return new Tuple<bool, string>(true, _connectionOutput);
             }
             catch(Exception ex)
             {
-                return new Tuple<bool, string>(false, _output1 + "\r\n----\r\n" + ex.ToString());
+                return new Tuple<bool, string>(false, _connectionOutput + "\r\n----\r\n" + ex.ToString());
             }
         }
 
@@ -73,12 +73,12 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         {
             // Both handlers append to the same string, so stdout and stderr lines interleave in
             // arrival order. A null e.Data at end of stream still adds an empty line.
-            _output1 += e.Data + "\r\n";
+            _connectionOutput += e.Data + "\r\n";
         }
 
         private void Process_OutputDataReceived(object sender, DataReceivedEventArgs e)
         {
-            _output1 += e.Data + "\r\n";
+            _connectionOutput += e.Data + "\r\n";
         }
 
         /// <summary>
@@ -137,11 +137,11 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
         /// There is one buffer per operation, so a connection test and a user search each keep
         /// their own output.
         /// </summary>
-        public string _output1 = "";
-        public string _output2 = "";
+        public string _connectionOutput = "";
+        public string _searchOutput = "";
         public Tuple<bool, string> SearchForUser(AuthenticationActiveDirectory ad, string userName, List<LdapMember> groups)
         {
-            _output2 = "";
+            _searchOutput = "";
             string connection_file = "";
             string search_file = "";
 
@@ -191,11 +191,11 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
                     }
                 }
 
-                return new Tuple<bool, string>(true, _output2);
+                return new Tuple<bool, string>(true, _searchOutput);
             }
             catch(Exception ex)
             {
-                return new Tuple<bool, string>(false, _output2 + "\r\n----\r\n" + ex.ToString());
+                return new Tuple<bool, string>(false, _searchOutput + "\r\n----\r\n" + ex.ToString());
             }
             finally
             { 
@@ -215,12 +215,12 @@ namespace Quasavia.Wfp.MmcSnapIn.BusinessLogic
 
         private void Process_ErrorDataReceived2(object sender, DataReceivedEventArgs e)
         {
-            _output2 += e.Data + "\r\n";
+            _searchOutput += e.Data + "\r\n";
         }
 
         private void Process_OutputDataReceived2(object sender, DataReceivedEventArgs e)
         {
-            _output2 += e.Data + "\r\n";
+            _searchOutput += e.Data + "\r\n";
         }
 
         
