@@ -1,4 +1,4 @@
-// Stand-in for advanced.exe, the proxy's checker of a policy's advanced rules (called by 007 AdvancedExe.Verify
+// Stand-in for advanced.exe, the proxy's checker of a policy's advanced rules (called by Data's AdvancedExe.Verify
 // as `advanced.exe --path "<file>"`). The rule language's parser is not here, so it reports only what it can tell:
 // a missing argument, an unreadable file or a file without rules exit with 1 and a message on stderr; otherwise it
 // prints [{"valid":true,"path":"<file>"}] and exits with 0.

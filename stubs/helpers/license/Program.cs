@@ -1,4 +1,4 @@
-// Stand-in for license.exe, the licence key checker that the snap-in (007 LicenseDumper) starts
+// Stand-in for license.exe, the licence key checker that the snap-in (Data's LicenseDumper) starts
 // from BinDir as: license.exe --product <name> --path "<license.pem>".
 // There is no licence server here: it always refuses. It prints the JSON array of one licence
 // that LicenseDumper reads, with valid 0 and an error that says why, and exits with 0.
