@@ -137,7 +137,7 @@ namespace Quasavia.Wfp.Security
             certGenerator.SetSerialNumber(serialNumber);
             certGenerator.SetIssuerDN(issuerDn);
 
-            certGenerator.SetSubjectDN(Utils.SubjectName(info));
+            certGenerator.SetSubjectDN(issuerDn);
 
             // make validity period start from yesterday to account timezones
             var validUntilDate = DateTime.UtcNow.Date.AddDays(-1).AddYears((int)info.ValidityYears);
