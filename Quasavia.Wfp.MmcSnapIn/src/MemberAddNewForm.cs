@@ -69,8 +69,9 @@ namespace Quasavia.Wfp.MmcSnapIn
                 else if (_radioAdGroup.Checked)
                 {
                     _lblHelp.Text = "Browse for the name of Active Directory Security Group. You can also provide the comment for your own use below.";
-                    // Clears any name, DN and SID from an earlier pick or typed value. The name can only come from the
-                    // picker, which keeps name, DN and SID from the same directory object.
+                    // Clears any name, DN and SID from an earlier pick or typed value. The name can
+                    // only come from the picker, which keeps name, DN and SID from the same directory
+                    // object.
                     _txtValue.Text = "";
                     _labelDn.Text = "";
                     _labelSid.Text = "";
