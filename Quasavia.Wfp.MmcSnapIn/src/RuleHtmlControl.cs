@@ -66,7 +66,7 @@ namespace Quasavia.Wfp.MmcSnapIn
             _chkScanJavascript.Checked = rule.scan_javascript;
             _chkScanCss.Checked = rule.scan_css;
             _chkScanLinks.Checked = rule.scan_links;
-            _chkParseLinks.Checked = rule.scan_links;
+            _chkParseLinks.Checked = rule.parse_links;
 
             // These two boxes live on this page but read from the adapt rule, not the html rule.
             _chkAdaptCss.Checked = policy.rules.adapt.adapt_css;
@@ -93,7 +93,7 @@ namespace Quasavia.Wfp.MmcSnapIn
                 rule.scan_javascript = _chkScanJavascript.Checked;
                 rule.scan_css = _chkScanCss.Checked;
                 rule.scan_links = _chkScanLinks.Checked;
-                rule.scan_links = _chkParseLinks.Checked;
+                rule.parse_links = _chkParseLinks.Checked;
 
                 // The adapt settings are written into policy.rules.adapt so they stay in step with
                 // where LoadIntoUi read them.

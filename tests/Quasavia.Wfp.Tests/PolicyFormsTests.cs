@@ -23,6 +23,7 @@ namespace Quasavia.Wfp.Tests
         public void RulesFormOkKeepsTheChangesOfEveryVisitedPage()
         {
             Policy policy = new Policy { name = "kids" };
+            policy.rules.html.parse_links = true;
             RulesForm form = null;
             Ui.Run(() => form = new RulesForm(policy),
                 () =>
@@ -30,6 +31,8 @@ namespace Quasavia.Wfp.Tests
                     // Adult Language is shown first; leaving it for Safe Browsing saves it
                     Ui.Get<NumericUpDown>(form, "_numFulltextWeight").Value = 55;
                     Ui.Get<CheckBox>(form, "_chkEnableImageFiltering").Checked = true;
+                    Select(form, "Parsing Options");
+                    Ui.Get<CheckBox>(form, "_chkScanLinks").Checked = true;
                     Select(form, "Safe Browsing");
                     Ui.Get<CheckBox>(form, "_chkEnableGsb").Checked = true;
                     Ui.Get<Button>(form, "_btnOk").PerformClick();
@@ -38,6 +41,8 @@ namespace Quasavia.Wfp.Tests
             Assert.Equal(55, policy.rules.block_adult.fulltext_detection_maximum_weight);
             Assert.True(policy.rules.block_adult.enable_image_filtering);
             Assert.True(policy.rules.safe_browsing.enable);
+            Assert.True(policy.rules.html.scan_links);
+            Assert.True(policy.rules.html.parse_links);
         }
 
         [Fact]
