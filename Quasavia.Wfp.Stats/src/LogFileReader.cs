@@ -67,14 +67,13 @@ namespace Quasavia.Wfp.Stats
         //
         public string Read()
         {
-            // Returns one line per call and an empty string at end of file; blank lines also come
-            // back empty, so callers cannot tell them apart.
+            // Returns one line per call and null at end of file; a blank line comes back empty.
             while (!_reader.EndOfStream)
             {
                 string line = _reader.ReadLine();
                 return line;
             }
-            return "";
+            return null;
         }
 
         //

@@ -86,14 +86,12 @@ namespace Quasavia.Wfp.Stats
                 {
                     string rawEntry = reader.Read();
 
-                    // A single \n will mark the end of session
-                    rawEntry = rawEntry.Trim();
-                    // Reading stops at the first empty line, which includes end of file, so a
-                    // blank line mid-tail ends collection early.
-                    if (rawEntry.Length == 0)
+                    // Reading stops at the end of the file; a blank line is skipped
+                    if (rawEntry == null)
                     {
                         break;
                     }
+                    rawEntry = rawEntry.Trim();
 
                     // Rarely the log file can be rotated so we may get a truncated line in the output
                     // to remedy - check if it starts with { ends with } then we are good

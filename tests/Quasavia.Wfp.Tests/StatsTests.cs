@@ -73,7 +73,7 @@ namespace Quasavia.Wfp.Tests
             DateTime t = DateTime.Now;
             try
             {
-                File.WriteAllLines(log, new[] { Entry(t.AddSeconds(-300), "10.0.0.1"), "{truncated", Entry(t.AddSeconds(-30), "10.0.0.2"), Entry(t, "10.0.0.3") });
+                File.WriteAllLines(log, new[] { Entry(t.AddSeconds(-300), "10.0.0.1"), "{truncated", Entry(t.AddSeconds(-30), "10.0.0.2"), "", Entry(t, "10.0.0.3") });
 
                 var entries = new Tailer(1024 * 1024, 60).Collect();
 
