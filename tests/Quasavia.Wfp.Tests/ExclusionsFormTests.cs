@@ -72,6 +72,8 @@ namespace Quasavia.Wfp.Tests
             File.WriteAllText(Path.Combine(_etc, "exclusions.json"), "{}");
             string txt = Path.Combine(Path.GetTempPath(), "qwfp-import-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllLines(txt, new[] { "10.0.0.0/24", "", "not a subnet", " 192.168.1.0/28 " });
+            // Mono's file dialog opens on the desktop folder and refuses every file while that folder is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 
             try
             {
